@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Bomb : MonoBehaviour {
+	public AudioClip bombBeep;
+	public AudioClip bombBurst;
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class L5_Par2Set : MonoBehaviour {
+	
+	// Use this for initialization
+
+	void Awake()
+	{
+		GameControl.control.MissionHold ();
+	}
+
+	void Start()
+	{
+		StarControl.starController.parameter2Tracker = 0;
+		StarControl.starController.parameter2Master = 100;
+
+		GameControl.control.inSurvival = false;
+		GameControl.control.inLevel = true;
+
+		Ninja_Script.PlayerController.inLevel = true;
+		Ninja_Script.PlayerController.level_L5 = true;
+		Ninja_Script.PlayerController.bossLevel = true;
+		Ninja_Script.PlayerController.inTut = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
