@@ -1,5 +1,5 @@
 using UnityEngine;
-using Ninja_Script;
+using static Ninja_Script;
 using System.Collections;
 
 public class Coin : MonoBehaviour {

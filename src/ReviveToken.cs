@@ -1,5 +1,5 @@
 using UnityEngine;
-using Ninja_Script;
+using static Ninja_Script;
 
 public class ReviveToken : MonoBehaviour {
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using LumberjackTrickShot;
-using HealthBar;
 using UnityEngine.SceneManagement;
 
 public class TutorialNinja : MonoBehaviour {
