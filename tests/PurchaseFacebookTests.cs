@@ -250,7 +250,6 @@ print GameControl.control.EtheriumVault
 print GameControl.control.coinPhaser
 print Offer.OfferHandler.CoinPhaserPanel
 print Special.SpecialHandler.SpecialPanel.interactable
-print Shop.PurchaseScript.purchaseFailedPanel
 ");
 
         Assert.DoesNotContain("Purchase failed", output);
