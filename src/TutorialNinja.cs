@@ -316,7 +316,7 @@ public class TutorialNinja : MonoBehaviour {
                     GameControl.control.Vault += 250;
                     GameControl.control.CoinMedalTracker += 250;
                     GameControl.control.ScroogeMedalTracker += 250;
-                    StartCoroutine("PlusTwoFifty");
+                    Ninja_Script.PlayerController.StartCoroutine("PlusTwoFifty");
                 }
 
                 else if (GameControl.control.diamondCount == 1)
@@ -326,7 +326,7 @@ public class TutorialNinja : MonoBehaviour {
                     GameControl.control.Vault += 500;
                     GameControl.control.CoinMedalTracker += 500;
                     GameControl.control.ScroogeMedalTracker += 500;
-                    StartCoroutine("PlusFiveHundred");
+                    Ninja_Script.PlayerController.StartCoroutine("PlusFiveHundred");
                 }
                 else if (GameControl.control.diamondCount == 2)
                 {
@@ -335,7 +335,7 @@ public class TutorialNinja : MonoBehaviour {
                     GameControl.control.Vault += 1000;
                     GameControl.control.CoinMedalTracker += 1000;
                     GameControl.control.ScroogeMedalTracker += 1000;
-                    StartCoroutine("PlusOneThousand");
+                    Ninja_Script.PlayerController.StartCoroutine("PlusOneThousand");
                 }
             }
 
