@@ -149,8 +149,8 @@ namespace UnityEngine
         {
             Output(e.GetType().Name + ": " + e.Message);
             MethodBase at = new System.Diagnostics.StackTrace(e).GetFrames().Select(f => f.GetMethod())
-                .FirstOrDefault(m => m?.DeclaringType != null && m.DeclaringType.Assembly != typeof(Engine).Assembly);
-            if (at != null) Output("  at " + at.DeclaringType.Name + "." + at.Name + " ()");
+                .FirstOrDefault(m => m?.DeclaringType != null && m.DeclaringType.Assembly != typeof(Engine).Assembly && m.DeclaringType.Assembly != typeof(object).Assembly);
+            if (at != null) Output("  at " + at.DeclaringType.FullName + "." + at.Name + " ()");
         }
 
         internal static void Wake(MonoBehaviour mb)
