@@ -43,7 +43,6 @@ public class ReviveToken : MonoBehaviour {
 		anim.enabled = false;
 
 
-		InvokeRepeating("CoinAppearance", 0.00f, 0.5f); //update every 0.5 seconds
 
 		counted = false;
 
