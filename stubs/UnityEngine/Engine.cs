@@ -140,7 +140,7 @@ namespace UnityEngine
         /// <summary>Sends a message to every behaviour of an active object, as a contact or SendMessage does.</summary>
         public static void SendToObject(GameObject go, string message, object arg)
         {
-            if (go.destroyed || !go.activeInHierarchy) return;
+            if (go.destroyed || !go.inScene || !go.activeInHierarchy) return;
             foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().ToList())
                 if (!mb.destroyed) Send(mb, message, arg);
         }
