@@ -236,6 +236,8 @@ print Ninja_Script.isAlive
 run 1.2
 touch Ninja_Player Mine4
 print Ninja_Script.isAlive
+print GameControl.control.MineMedalTracker
+print MissionHandler.MissionHandler.hitTrackerM1
 run 3.5
 print PauseMenu.PauseMenu.doubleLifePanel
 print PauseMenu.PauseMenu.reviveDoubleCost
@@ -245,6 +247,9 @@ print Time.timeScale
         Assert.Equal(new[] { "3", "2", "1" }, All(output, "HealthBar.HealthBar.hitCount"));
         Assert.Equal("HitBox_01", P(output, "HealthBar.HealthBar.HealthMeter"));
         Assert.Equal(new[] { "True", "False" }, All(output, "Ninja_Script.isAlive"));
+        // Each hit feeds the mission hit tracker; the mine medal misses the run's first hit (collisionBuffer starts true).
+        Assert.Equal("4", P(output, "MissionHandler.MissionHandler.hitTrackerM1"));
+        Assert.Equal("3", P(output, "GameControl.control.MineMedalTracker"));
         Assert.Equal("doubleLifePanel (active)", P(output, "PauseMenu.PauseMenu.doubleLifePanel"));
         Assert.Equal("Revive for 1 ?", P(output, "PauseMenu.PauseMenu.reviveDoubleCost"));
         Assert.Equal("0", P(output, "Time.timeScale"));
