@@ -27,7 +27,7 @@ run 5
 print AsteroidSmall(Clone).Transform.position
 print Spawner.SpawnController.spawnRateSmall
 print GameControl.control.speedModifier
-run 30
+run 32
 print AsteroidSmall(Clone).Transform.position
 print AsteroidSmall(Clone).Rigidbody2D.velocity
 print Comet(Clone).Rigidbody2D.velocity
@@ -135,7 +135,7 @@ tag Satellite A_Med
 new Turret Turret Animator AudioSource
 new TurretHitPoints SpriteRenderer
 set Turret.Turret.HitPoints @TurretHitPoints
-run 30
+run 32
 call Ninja_Player.Ninja_Attack.Attack
 run 0.35
 touch Comet(Clone) LaserWaveLarge(Clone)
@@ -164,7 +164,7 @@ print MissionHandler.MissionHandler.turretTracker
     {
         string output = Play(@"
 new Token ReviveToken Rigidbody2D Animator CircleCollider2D
-run 25
+run 27
 touch Coin Ninja_Player
 print GameControl.control.Vault
 print MissionHandler.MissionHandler.coinTrackerM1
@@ -191,7 +191,7 @@ run 1
         string output = Play($@"
 set GameControl.control.coinPhaser {coinPhaser}
 set GameControl.control.M_Booster {moneyBooster}
-run 25
+run 27
 touch Coin Ninja_Player
 print GameControl.control.Vault
 ");
@@ -349,7 +349,7 @@ set GameControl.control.M_Booster true
 set GameControl.control.M_BoosterCount 3
 set GameControl.control.S_Booster true
 set GameControl.control.S_BoosterCount 1
-run 25
+run 27
 touch Coin Ninja_Player
 run 0.2
 call PauseMenu.PauseMenu.endLevel
