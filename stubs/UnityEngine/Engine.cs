@@ -140,7 +140,7 @@ namespace UnityEngine
         /// <summary>Sends a message to every behaviour of an active object, as a contact or SendMessage does.</summary>
         public static void SendToObject(GameObject go, string message, object arg)
         {
-            if (go.destroyed || !go.activeInHierarchy) return;
+            if (go.destroyed || !go.inScene || !go.activeInHierarchy) return;
             foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().ToList())
                 if (!mb.destroyed) Send(mb, message, arg);
         }
@@ -149,8 +149,8 @@ namespace UnityEngine
         {
             Output(e.GetType().Name + ": " + e.Message);
             MethodBase at = new System.Diagnostics.StackTrace(e).GetFrames().Select(f => f.GetMethod())
-                .FirstOrDefault(m => m?.DeclaringType != null && m.DeclaringType.Assembly != typeof(Engine).Assembly);
-            if (at != null) Output("  at " + at.DeclaringType.Name + "." + at.Name + " ()");
+                .FirstOrDefault(m => m?.DeclaringType != null && m.DeclaringType.Assembly != typeof(Engine).Assembly && m.DeclaringType.Assembly != typeof(object).Assembly);
+            if (at != null) Output("  at " + at.DeclaringType.FullName + "." + at.Name + " ()");
         }
 
         internal static void Wake(MonoBehaviour mb)
