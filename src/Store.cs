@@ -556,6 +556,7 @@ public class Store : MonoBehaviour
 				updateMissile();
 				OwnedText();
 				description.text = "Purchase Successful";
+				GameControl.control.hasMissionMissile = true;
 				AudioSource audio = GetComponent<AudioSource>();
 				audio.clip = Buy;
 				audio.PlayOneShot(Buy);
@@ -563,6 +564,7 @@ public class Store : MonoBehaviour
 			else
 			{
 				description.text = "Whoa there big spender, looks like you are short on cash!";
+				InsufficientFunds.controller.OpenInsCoinsPanel();
 				AudioSource audio = GetComponent<AudioSource>();
 				audio.clip = Error;
 				audio.PlayOneShot(Error);

@@ -52,6 +52,7 @@ set Coin.Transform.position 10 0 0
 run 0.1
 print Missile.Animator
 print Magnet.CircleCollider2D.enabled
+print MissionHandler.controller.missileBuyTracker
 touch Coin Magnet
 run 0.1
 print Coin.Transform.position
@@ -64,6 +65,7 @@ print Coin.Transform.position
         Assert.Equal("1", P(output, "GameControl.control.MissileMedalTracker"));
         Assert.Equal("10", P(output, "GameControl.control.CurrentMissile"));
         Assert.Contains("[missileCount, 10]", P(output, "Missile.Animator"));
+        Assert.Equal("1", P(output, "MissionHandler.controller.missileBuyTracker"));
         Assert.Equal("True", P(output, "Magnet.CircleCollider2D.enabled"));
         // Drifting alone the coin would be near x = 9.2 after 0.2 s; the magnet pulls it towards the ninja at 0.
         Assert.True(X(P(output, "Coin.Transform.position")) < 8f, output);
@@ -363,6 +365,8 @@ run 0.1
 call Missiles.Store.SelectMissile 1
 call Missiles.Store.BuyMissile
 print Missiles.Store.description
+print Funds.InsufficientFunds.InsufficientPanel
+call Funds.InsufficientFunds.CloseInsCoinsPanel
 call Missiles.Store.EquipMissile
 print Missiles.Store.description
 call Swords.StoreSwords.SelectSword 1
@@ -400,7 +404,7 @@ print GameControl.control.PlayerCostume
 
         Assert.Contains("Missiles.Store.description = Whoa there big spender, looks like you are short on cash!", output);
         Assert.Equal("You don't own this missile.", P(output, "Missiles.Store.description"));
-        Assert.Equal(3, output.Split('\n').Count(l => l == "Funds.InsufficientFunds.InsufficientPanel = InsufficientPanel (active)"));
+        Assert.Equal(4, output.Split('\n').Count(l => l == "Funds.InsufficientFunds.InsufficientPanel = InsufficientPanel (active)"));
         Assert.Equal("You don't own this Sword.", P(output, "Swords.StoreSwords.description"));
         Assert.Equal("You don't own this costume.", P(output, "Costumes.StoreCostume_02.costumeDescription"));
         Assert.Equal("Looks like you don't have any of these boosters to equip.", P(output, "Boosters.BoosterEquip.descriptionBooster"));
