@@ -59,6 +59,7 @@ public class SpawnController : MonoBehaviour
     {
         //Initialize the control
         spawnControl = this;
+        GameControl.control.inSurvival = true;
     }
 
     //Called on Script Startup
