@@ -389,15 +389,15 @@ public class Ninja_Script : MonoBehaviour
         //Mission Check
         if (!inLevel && !inTut && !GameControl.control.inLevel)
         {
-            if (!MissionHandler.controller.mission_01)
+            if (!GameControl.control.mission_01)
             {
                 MissionHandler.controller.MissionGenerator();
             }
-            if (!MissionHandler.controller.mission_02)
+            if (!GameControl.control.mission_02)
             {
                 MissionHandler.controller.MissionGenerator();
             }
-            if (!MissionHandler.controller.mission_03)
+            if (!GameControl.control.mission_03)
             {
                 MissionHandler.controller.MissionGenerator();
             }
