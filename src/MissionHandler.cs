@@ -225,27 +225,27 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
 
         while (Mathf.Round(missionSelector_01) == Mathf.Round(missionSelector_02) || Mathf.Round(missionSelector_01) == Mathf.Round(missionSelector_02) + 1)
         {
-            missionSelector_01 = UnityEngine.Random.Range(0, 33);
+            missionSelector_01 = UnityEngine.Random.Range(1, 34);
         }
         while (Mathf.Round(missionSelector_01) == Mathf.Round(missionSelector_03) || Mathf.Round(missionSelector_01) == Mathf.Round(missionSelector_03) + 1)
         {
-            missionSelector_01 = UnityEngine.Random.Range(0, 33);
+            missionSelector_01 = UnityEngine.Random.Range(1, 34);
         }
         while (Mathf.Round(missionSelector_02) == Mathf.Round(missionSelector_01) || Mathf.Round(missionSelector_02) == Mathf.Round(missionSelector_01) + 1)
         {
-            missionSelector_02 = UnityEngine.Random.Range(0, 33);
+            missionSelector_02 = UnityEngine.Random.Range(1, 34);
         }
         while (Mathf.Round(missionSelector_02) == Mathf.Round(missionSelector_03) || Mathf.Round(missionSelector_02) == Mathf.Round(missionSelector_03) + 1)
         {
-            missionSelector_02 = UnityEngine.Random.Range(0, 33);
+            missionSelector_02 = UnityEngine.Random.Range(1, 34);
         }
         while (Mathf.Round(missionSelector_03) == Mathf.Round(missionSelector_01) || Mathf.Round(missionSelector_03) == Mathf.Round(missionSelector_01) + 1)
         {
-            missionSelector_03 = UnityEngine.Random.Range(0, 33);
+            missionSelector_03 = UnityEngine.Random.Range(1, 34);
         }
         while (Mathf.Round(missionSelector_03) == Mathf.Round(missionSelector_02) || Mathf.Round(missionSelector_03) == Mathf.Round(missionSelector_02) + 1)
         {
-            missionSelector_03 = UnityEngine.Random.Range(0, 33);
+            missionSelector_03 = UnityEngine.Random.Range(1, 34);
         }
     }
 
@@ -254,16 +254,16 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
         //Generate a random mission and difficulty for each empty slot
         if (GameControl.control.mission_01 == false)
         {
-            missionSelector_01 = UnityEngine.Random.Range(0, 33);
+            missionSelector_01 = UnityEngine.Random.Range(1, 34);
             if (GameControl.control.mission_02 == true || GameControl.control.mission_03 == true)
             {
                 while (Mathf.Round(missionSelector_01) == Mathf.Round(missionSelector_02) || Mathf.Round(missionSelector_01) == Mathf.Round(missionSelector_02) + 1)
                 {
-                    missionSelector_01 = UnityEngine.Random.Range(0, 33);
+                    missionSelector_01 = UnityEngine.Random.Range(1, 34);
                 }
                 while (Mathf.Round(missionSelector_01) == Mathf.Round(missionSelector_03) || Mathf.Round(missionSelector_01) == Mathf.Round(missionSelector_03) + 1)
                 {
-                    missionSelector_01 = UnityEngine.Random.Range(0, 33);
+                    missionSelector_01 = UnityEngine.Random.Range(1, 34);
                 }
             }
             ClearParametersM1();
@@ -295,16 +295,16 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
 
         if (GameControl.control.mission_02 == false)
         {
-            missionSelector_02 = UnityEngine.Random.Range(0, 33);
+            missionSelector_02 = UnityEngine.Random.Range(1, 34);
             if (GameControl.control.mission_01 == true || GameControl.control.mission_03 == true)
             {
                 while (Mathf.Round(missionSelector_02) == Mathf.Round(missionSelector_01) || Mathf.Round(missionSelector_02) == Mathf.Round(missionSelector_01) + 1)
                 {
-                    missionSelector_02 = UnityEngine.Random.Range(0, 33);
+                    missionSelector_02 = UnityEngine.Random.Range(1, 34);
                 }
                 while (Mathf.Round(missionSelector_02) == Mathf.Round(missionSelector_03) || Mathf.Round(missionSelector_02) == Mathf.Round(missionSelector_03) + 1)
                 {
-                    missionSelector_02 = UnityEngine.Random.Range(0, 33);
+                    missionSelector_02 = UnityEngine.Random.Range(1, 34);
                 }
             }
             ClearParametersM2();
@@ -335,16 +335,16 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
 
         if (GameControl.control.mission_03 == false)
         {
-            missionSelector_03 = UnityEngine.Random.Range(0, 33);
+            missionSelector_03 = UnityEngine.Random.Range(1, 34);
             if (GameControl.control.mission_01 == true || GameControl.control.mission_02 == true)
             {
                 while (Mathf.Round(missionSelector_03) == Mathf.Round(missionSelector_01) || Mathf.Round(missionSelector_03) == Mathf.Round(missionSelector_01) + 1)
                 {
-                    missionSelector_03 = UnityEngine.Random.Range(0, 33);
+                    missionSelector_03 = UnityEngine.Random.Range(1, 34);
                 }
                 while (Mathf.Round(missionSelector_03) == Mathf.Round(missionSelector_02) || Mathf.Round(missionSelector_03) == Mathf.Round(missionSelector_02) + 1)
                 {
-                    missionSelector_03 = UnityEngine.Random.Range(0, 33);
+                    missionSelector_03 = UnityEngine.Random.Range(1, 34);
                 }
             }
             ClearParametersM3();
@@ -3387,15 +3387,15 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
             pointTrackerM1 = 0;
             cometCountTracker = 0;
         }
-        //Mission 7
-        else if (missionSelector_01 > 6 && missionSelector_01 <= 7)
+        //Mission 8
+        else if (missionSelector_01 > 7 && missionSelector_01 <= 8)
         {
             asteroidSmallTrackerM1 = 0;
             asteroidMedTrackerM1 = 0;
             asteroidLargeTrackerM1 = 0;
         }
-        //Mission 8
-        else if (missionSelector_01 > 7 && missionSelector_01 <= 8)
+        //Mission 7
+        else if (missionSelector_01 > 6 && missionSelector_01 <= 7)
         {
             asteroidCountTrackerM1 = 0;
         }
@@ -3477,15 +3477,15 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
             pointTrackerM2 = 0;
             cometCountTracker = 0;
         }
-        //Mission 7
-        else if (missionSelector_02 > 6 && missionSelector_02 <= 7)
+        //Mission 8
+        else if (missionSelector_02 > 7 && missionSelector_02 <= 8)
         {
             asteroidSmallTrackerM2 = 0;
             asteroidMedTrackerM2 = 0;
             asteroidLargeTrackerM2 = 0;
         }
-        //Mission 8
-        else if (missionSelector_02 > 7 && missionSelector_02 <= 8)
+        //Mission 7
+        else if (missionSelector_02 > 6 && missionSelector_02 <= 7)
         {
             asteroidCountTrackerM2 = 0;
         }
@@ -3567,15 +3567,15 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
             pointTrackerM3 = 0;
             cometCountTracker = 0;
         }
-        //Mission 7
-        else if (missionSelector_03 > 6 && missionSelector_03 <= 7)
+        //Mission 8
+        else if (missionSelector_03 > 7 && missionSelector_03 <= 8)
         {
             asteroidSmallTrackerM3 = 0;
             asteroidMedTrackerM3 = 0;
             asteroidLargeTrackerM3 = 0;
         }
-        //Mission 8
-        else if (missionSelector_03 > 7 && missionSelector_03 <= 8)
+        //Mission 7
+        else if (missionSelector_03 > 6 && missionSelector_03 <= 7)
         {
             asteroidCountTrackerM3 = 0;
         }
