@@ -1979,56 +1979,54 @@ public class MissionDisplay : MonoBehaviour {
 			}
 		}
 
-		// Selector values above 31 up to 32 write the same falcon fields and the identical
-		// sentence as the previous group, so on screen the two ranges cannot be told apart; a
-		// wording change made in one of these groups must also be made in the other to keep them
-		// matching.
+		// Selector values above 31 up to 32 write the same falcon fields as the previous group,
+		// with total wording: MissionHandler keeps this kind's grazes across runs.
 		if (MissionSelector.controller.missionSelector_01 > 31 && MissionSelector.controller.missionSelector_01 <= 32) {
 			progress01.text = string.Empty + MissionHandler.controller.falconTrackerM1;
 			parameter01.text = string.Empty + MissionHandler.controller.falconParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
-			mission01.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM1 + " Falcons in one run.";
+			mission01.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM1 + " Falcons total.";
 
 			if (GameControl.control.inSurvival) {
 				if(MissionHandler.controller.activeCompleteText){
 					if(MissionHandler.controller.MissionRewardM1 && !MissionHandler.controller.CompletedTextPlayedM1){
-						CompletedText.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM1 + " Falcons in one run.";
+						CompletedText.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM1 + " Falcons total.";
 					}
 				}
 			}
 		}
 		if (MissionSelector.controller.missionSelector_02 > 31 && MissionSelector.controller.missionSelector_02 <= 32) {
-			// Slot two, same falcon wording and M2 fields as the previous range.
+			// Slot two, same falcon total wording with its M2 fields.
 			progress02.text = string.Empty + MissionHandler.controller.falconTrackerM2;
 			parameter02.text = string.Empty + MissionHandler.controller.falconParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
-			mission02.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM2 + " Falcons in one run.";
+			mission02.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM2 + " Falcons total.";
 
 			if (GameControl.control.inSurvival) {
 				if(MissionHandler.controller.activeCompleteText){
 					if(MissionHandler.controller.MissionRewardM2 && !MissionHandler.controller.CompletedTextPlayedM2){
-						CompletedText.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM2 + " Falcons in one run.";
+						CompletedText.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM2 + " Falcons total.";
 					}
 				}
 			}
 		}
 		if (MissionSelector.controller.missionSelector_03 > 31 && MissionSelector.controller.missionSelector_03 <= 32) {
-			// Slot three, same falcon wording and M3 fields as the previous range.
+			// Slot three, same falcon total wording with its M3 fields.
 			progress03.text = string.Empty + MissionHandler.controller.falconTrackerM3;
 			parameter03.text = string.Empty + MissionHandler.controller.falconParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
-			mission03.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM3 + " Falcons in one run.";
+			mission03.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM3 + " Falcons total.";
 
 			if (GameControl.control.inSurvival) {
 				if(MissionHandler.controller.activeCompleteText){
 					if(MissionHandler.controller.MissionRewardM3 && !MissionHandler.controller.CompletedTextPlayedM3){
-						CompletedText.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM3 + " Falcons in one run.";
+						CompletedText.text = "Graze (don't hit) " + MissionHandler.controller.falconParameterM3 + " Falcons total.";
 					}
 				}
 			}
