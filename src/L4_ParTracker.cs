@@ -1,7 +1,7 @@
 /*
  * Drives the level-4 pause menu display. Start picks the star sprite that matches the stars
- * already recorded, and each frame Update writes parameter1Tracker into its text and copies the
- * rounded score into StarControl's parameter2Tracker.
+ * already recorded, and each frame Update writes parameter1Tracker into its text, copies the
+ * rounded score into StarControl's parameter2Tracker and writes that into its text.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -60,5 +60,6 @@ public class L4_ParTracker : MonoBehaviour
 
         //Rounds score to whole value and updates parameter 2 tracker
         StarControl.starController.parameter2Tracker = Mathf.Round(GameControl.control.Score);
+        par2Tracker.text = string.Empty + StarControl.starController.parameter2Tracker;
     }
 }
