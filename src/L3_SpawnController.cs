@@ -306,9 +306,7 @@ public class L3_SpawnController : MonoBehaviour
         {
             isRunningMassive = true;
 
-            // This waits on spawnRateLarge, so massive threats speed up along with large
-            // asteroids.
-            yield return new WaitForSeconds(spawnRateLarge);
+            yield return new WaitForSeconds(spawnRateMassive);
 
             Instantiate(spawnMassiveThreat[Random.Range(0, spawnMassiveThreat.Length)], new Vector3(30, Random.Range(2, 11), Random.Range(4, 6)), Quaternion.identity);
             spawnRuntimeMassive();
