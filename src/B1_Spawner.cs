@@ -267,7 +267,7 @@ public class B1_Spawner : MonoBehaviour
         {
             isRunningGoldMinus = true;
 
-            yield return new WaitForSeconds(spawnRateGold);
+            yield return new WaitForSeconds(spawnRateGoldMinus);
 
             Instantiate(spawnGoldMinus, new Vector3(30, Random.Range(1, 12), 0), Quaternion.identity);
 
