@@ -180,7 +180,10 @@ set Spawner.L2_SpawnController.spawnLarge @AsteroidLarge
 set Spawner.L2_SpawnController.greenHornet @GreenHornet
 set Spawner.L2_SpawnController.bomb @Bomb
 set Spawner.L2_SpawnController.endLine @EndLine
+set GameControl.control.level02_star01 true
+set GameControl.control.level02_star03 true
 run 185
+print ParTracker.L2_ParTracker.pauseStars.sprite
 print AsteroidLarge(Clone)
 print Bomb(Clone)
 call Ninja_Player.Ninja_Attack.Attack
@@ -195,6 +198,8 @@ print StarControl.StarControl.parameter1Tracker
 print GameControl.control.level_03
 run 2
 ");
+        // The pause menu shows the two stars saved before.
+        Assert.Equal("star_02", P(output, "ParTracker.L2_ParTracker.pauseStars.sprite"));
         Assert.Equal("AsteroidLarge(Clone) (active)", P(output, "AsteroidLarge(Clone)"));
         Assert.Equal("Bomb(Clone) (active)", P(output, "Bomb(Clone)"));
         Assert.Equal("1", P(output, "ParTracker.L2_ParTracker.par2Tracker"));
@@ -349,6 +354,7 @@ run 1
     [InlineData("L2_LevelUnlock", "level_03")]
     [InlineData("L3_LevelUnlock", "level_04")]
     [InlineData("L4_LevelUnlock", "level_05")]
+    [InlineData("L5_LevelUnlock", "level_06")]
     public void OnlyTheNinjaReachingTheUnlockOpensTheNextLevel(string unlock, string next)
     {
         string output = Host.Play($@"
