@@ -440,9 +440,9 @@ public class MedalOverlay : MonoBehaviour
         {
             MedalsControl.medalControl.MAEMedal = true;
 
-            if (GameControl.control.SAEMedalPlayed == false)
+            if (GameControl.control.MAEMedalPlayed == false)
             {
-                GameControl.control.SAEMedalPlayed = true;
+                GameControl.control.MAEMedalPlayed = true;
                 GameControl.control.UltimateMedalTracker = GameControl.control.UltimateMedalTracker + 1f;
                 medalUnlockPlay();
             }

@@ -144,6 +144,8 @@ namespace UnityEngine
             copy.parameters = new Dictionary<string, object>(parameters);
             return copy;
         }
+
+        public override string ToString() => name + string.Concat(System.Linq.Enumerable.Select(parameters, p => " " + p.Key + "=" + p.Value));
     }
 
     public class AudioClip : Object { }
