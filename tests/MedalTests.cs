@@ -78,6 +78,7 @@ print Screen.MedalsSelector.MedalProgress02
     public void StoreBuysFeedTheDeclinedAndMissileMedals()
     {
         string output = Host.Play(Medals + @"
+new Funds InsufficientFunds
 new Shop Store AudioSource
 run 0.1
 call Shop.Store.SelectMissile 1

@@ -64,7 +64,7 @@ print Coin.Transform.position
         Assert.Equal("1", P(output, "GameControl.control.TotalMissiles"));
         Assert.Equal("1", P(output, "GameControl.control.MissileMedalTracker"));
         Assert.Equal("10", P(output, "GameControl.control.CurrentMissile"));
-        Assert.Contains("[missileCount, 10]", P(output, "Missile.Animator"));
+        Assert.Contains("missileCount=10", P(output, "Missile.Animator"));
         Assert.Equal("1", P(output, "MissionHandler.controller.missileBuyTracker"));
         Assert.Equal("True", P(output, "Magnet.CircleCollider2D.enabled"));
         // Drifting alone the coin would be near x = 9.2 after 0.2 s; the magnet pulls it towards the ninja at 0.
@@ -164,7 +164,7 @@ print Ninja_Player.Animator
         Assert.Equal("1", P(output, "GameControl.control.TotalCostumes"));
         Assert.Equal("1", P(output, "GameControl.control.CostumeMedalTracker"));
         Assert.Equal("2", P(output, "GameControl.control.PlayerCostume"));
-        Assert.Contains("[Costume, 2]", P(output, "Ninja_Player.Animator"));
+        Assert.Contains("Costume=2", P(output, "Ninja_Player.Animator"));
         Assert.DoesNotContain("Exception", output);
     }
 
@@ -320,7 +320,7 @@ print Health.HealthBar.hitCount
         Assert.Equal("1", P(output, "Ninja_Player.Ninja_Script.ShieldCount"));
         Assert.Equal("True", P(output, "MissileManager.shielded"));
         Assert.Equal("1", P(output, "Ninja_Script.SwordCount"));
-        Assert.Contains("[SwordPower, 1]", P(output, "Sword.Animator"));
+        Assert.Contains("SwordPower=1", P(output, "Sword.Animator"));
         Assert.Equal("True", P(output, "ScoreManager.Coin2X"));
         Assert.Equal("3", P(output, "Health.HealthBar.hitCount"));
         Assert.DoesNotContain("Exception", output);

@@ -137,8 +137,6 @@ namespace UnityEngine
         public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && v is bool b && b;
         public int GetInteger(string name) => parameters.TryGetValue(name, out object v) && v is int i ? i : 0;
         public void Play(string stateName, int layer = -1, float normalizedTime = 0) => state = stateName;
-        /// <summary>What the host's print shows: the name and the parameters set, e.g. "Ninja_Player [Costume, 2]".</summary>
-        public override string ToString() => name + " " + string.Join(", ", parameters);
 
         internal override Component CopyFor(GameObject owner)
         {
@@ -147,6 +145,7 @@ namespace UnityEngine
             return copy;
         }
 
+        /// <summary>What the host's print shows: the name and the parameters set, e.g. "Ninja_Player Costume=2".</summary>
         public override string ToString() => name + string.Concat(System.Linq.Enumerable.Select(parameters, p => " " + p.Key + "=" + p.Value));
     }
 
