@@ -15,16 +15,16 @@ set {name}.IAPButton.onPurchaseFailed.method ""PurchaseFailed""
 ";
 
     // A run's revive prompt short of Etherium: the player asks to revive, the store panel opens.
-    internal const string ReviveShortOfEtherium = @"
-new GameControl GameControl
-set GameControl.control.inSurvival true
-new Pause PauseMenu
-new Player Ninja_Script
-set Player.Ninja_Script.enabled false
-run 0.1
+    // A survival run whose ninja died with no Etherium: the revive asks for more, and the Etherium panel is open.
+    internal const string ReviveShortOfEtherium = Scenes.Survival + @"
+new MegaLaser BoxCollider2D
+tag MegaLaser ""Mega Laser""
+run 1
+touch Ninja_Player MegaLaser
+run 3.5
 new Shop PurchaseScript AudioSource
-call Player.Ninja_Script.restartPlayer
-call Pause.PauseMenu.OpenEtheriumPanel
+call Ninja_Player.Ninja_Script.restartPlayer
+call PauseMenu.PauseMenu.OpenEtheriumPanel
 ";
 
     [Fact]
@@ -273,8 +273,8 @@ print GameControl.control.EtheriumVault
 print GameControl.control.LifeMedalTracker
 print Ninja_Script.reviving
 print Time.timeScale
-print Pause.PauseMenu.EtheriumPanel
-print Pause.PauseMenu.InsufficientEtheriumPanel
+print PauseMenu.PauseMenu.EtheriumPanel
+print PauseMenu.PauseMenu.InsufficientEtheriumPanel
 print Shop.AudioSource
 ");
 
@@ -282,8 +282,8 @@ print Shop.AudioSource
         Assert.Equal("1", Host.Printed(output, "GameControl.control.LifeMedalTracker"));
         Assert.Equal("True", Host.Printed(output, "Ninja_Script.reviving"));
         Assert.Equal("1", Host.Printed(output, "Time.timeScale"));
-        Assert.Equal("EtheriumPanel (inactive)", Host.Printed(output, "Pause.PauseMenu.EtheriumPanel"));
-        Assert.Equal("InsufficientEtheriumPanel (inactive)", Host.Printed(output, "Pause.PauseMenu.InsufficientEtheriumPanel"));
+        Assert.Equal("EtheriumPanel (inactive)", Host.Printed(output, "PauseMenu.PauseMenu.EtheriumPanel"));
+        Assert.Equal("InsufficientEtheriumPanel (inactive)", Host.Printed(output, "PauseMenu.PauseMenu.InsufficientEtheriumPanel"));
         Assert.Equal("Shop stopped EtheriumCashOut", Host.Printed(output, "Shop.AudioSource"));
         Assert.DoesNotContain("Exception", output);
     }
