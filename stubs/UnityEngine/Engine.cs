@@ -326,7 +326,6 @@ namespace UnityEngine
                 destroys.RemoveAll(d => d.target.destroyed);
                 if (pendingLoad != null) pendingLoad.isDone = true;
                 LoadedScene = pendingScene;
-                SceneManagement.SceneManager.active = pendingScene;
                 Output("scene: " + pendingScene);
                 pendingScene = null;
                 pendingLoad = null;

@@ -16,7 +16,6 @@ namespace UnityEngine
 
     public enum KeyCode { None, Space, LeftControl, Escape, Home, Mouse0 }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
     public struct Touch
     {
@@ -134,8 +133,6 @@ namespace UnityEngine
 
         public void SetBool(string name, bool value) => parameters[name] = value;
         public void SetInteger(string name, int value) => parameters[name] = value;
-        public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && v is bool b && b;
-        public int GetInteger(string name) => parameters.TryGetValue(name, out object v) && v is int i ? i : 0;
         public void Play(string stateName, int layer = -1, float normalizedTime = 0) => state = stateName;
 
         internal override Component CopyFor(GameObject owner)
@@ -259,11 +256,6 @@ namespace UnityEngine.UI
         public override string ToString() => sprite?.name ?? "None";
     }
 
-    public class RawImage : Graphic
-    {
-        public Texture2D texture;
-    }
-
     public class Selectable : MonoBehaviour
     {
         public bool interactable = true;
@@ -291,8 +283,6 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        internal static string active;
-
         public static void LoadScene(string sceneName) => Engine.LoadScene(sceneName, null);
 
         public static AsyncOperation LoadSceneAsync(string sceneName)

@@ -76,7 +76,6 @@ namespace UnityEngine
         public Transform transform { get; private set; }
         public string tag { get; set; } = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, typeof(Transform), true) { }
 
         internal GameObject(string name, Type transformType, bool scene)
@@ -154,7 +153,6 @@ namespace UnityEngine
 
         public Transform parent { get => parentTransform; set => SetParent(value, true); }
         public Transform root => parentTransform == null ? this : parentTransform.root;
-        public int childCount => children.Count;
         public Vector3 right => rotation * Vector3.right;
 
         public void SetParent(Transform newParent, bool worldPositionStays = true)
