@@ -40,7 +40,6 @@ namespace Facebook.Unity
     public class AccessToken
     {
         public static AccessToken CurrentAccessToken { get; internal set; }
-        public string UserId { get; internal set; }
         public IEnumerable<string> Permissions { get; internal set; }
     }
 
@@ -74,7 +73,7 @@ namespace Facebook.Unity
         static void LogIn(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
         {
             IEnumerable<string> held = AccessToken.CurrentAccessToken?.Permissions ?? Enumerable.Empty<string>();
-            AccessToken.CurrentAccessToken = new AccessToken { UserId = PlayerId, Permissions = held.Union(permissions ?? Enumerable.Empty<string>()).ToList() };
+            AccessToken.CurrentAccessToken = new AccessToken { Permissions = held.Union(permissions ?? Enumerable.Empty<string>()).ToList() };
             callback?.Invoke(new Result { RawResult = "{\"access_token\":\"local\"}" });
         }
 

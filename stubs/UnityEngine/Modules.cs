@@ -104,7 +104,7 @@ namespace UnityEngine
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public Vector2 position { get => transform.position; set => transform.position = value; }
+        public Vector2 position => transform.position;
     }
 
     public class Collider2D : Behaviour { }
