@@ -1,6 +1,7 @@
 /*
  * Plays the title music through this object's AudioSource unless music is muted. MusicToggleButton
- * calls togglePlay after flipping GameControl.control.muteMusic.
+ * calls togglePlay after flipping GameControl.control.muteMusic; Options.SelectTrack calls playTrack
+ * to switch to a chosen level track.
  */
 using UnityEngine;
 
@@ -28,5 +29,12 @@ public class AudioTitle : MonoBehaviour {
 		{
 			audio.Play ();
 		}
+	}
+
+	public void playTrack (AudioClip track)
+	{
+		audio.clip = track;
+		audio.Stop ();
+		togglePlay ();
 	}
 }

@@ -29,6 +29,8 @@ public class GameControl : MonoBehaviour {
 	public bool S_Booster, A_Booster, M_Booster, SS_Booster, L_Booster;
 	public float S_BoosterCount, A_BoosterCount, M_BoosterCount, SS_BoosterCount, L_BoosterCount;
 	public bool Tutorial, muteMusic, muteSFX;
+	public int soundtrackNumber;
+	public bool countedTrack01, countedTrack02, countedTrack03;
 	public bool MissionRewardM1, MissionRewardM2, MissionRewardM3;
 	public float mission_01_Reward, mission_02_Reward, mission_03_Reward;
 	public bool mission_01, mission_02, mission_03;

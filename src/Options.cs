@@ -1,7 +1,8 @@
 /*
  * Drives the options-screen buttons. ToggleAttack flips GameControl's TapAttack flag and redraws
  * its sprite, the codex buttons write their explanation into one shared Text, and SelectTrack
- * stores a chosen track index.
+ * plays the chosen level track (1-3) through AudioTitle, keeps it in GameControl's soundtrackNumber
+ * and counts each track once for the Music medal.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -12,6 +13,7 @@ public class Options : MonoBehaviour {
     public Sprite toggleOff;
     public Sprite toggleOn;
     public Image AttackImage;
+    public AudioClip[] tracks;
     private int SelectedTrack;
 
 	// Use this for initialization
@@ -82,7 +84,24 @@ public class Options : MonoBehaviour {
 
     void trackButton()
     {
-  
+        GameControl.control.soundtrackNumber = SelectedTrack;
+        FindObjectOfType<AudioTitle>().playTrack(tracks[SelectedTrack - 1]);
+
+        if (SelectedTrack == 1 && GameControl.control.countedTrack01 == false)
+        {
+            GameControl.control.countedTrack01 = true;
+            GameControl.control.MusicMedalTracker += 1;
+        }
+        else if (SelectedTrack == 2 && GameControl.control.countedTrack02 == false)
+        {
+            GameControl.control.countedTrack02 = true;
+            GameControl.control.MusicMedalTracker += 1;
+        }
+        else if (SelectedTrack == 3 && GameControl.control.countedTrack03 == false)
+        {
+            GameControl.control.countedTrack03 = true;
+            GameControl.control.MusicMedalTracker += 1;
+        }
     }
 
    

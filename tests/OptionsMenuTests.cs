@@ -10,6 +10,7 @@ set Title.AudioSource.clip ""Title Theme""
 new Music Image MusicToggleButton
 new Sfx Image SfxToggleButton
 new Options Options
+set Options.Options.tracks ""Track 1"" ""Track 2"" ""Track 3""
 new Tether MovementController
 run 0.1
 ";
@@ -46,6 +47,30 @@ print Tether.MovementController.buttonImage
         Assert.Equal("toggleOff", Host.Printed(next, "Sfx.Image"));
         Assert.Equal("toggleOn", Host.Printed(next, "Options.Options.AttackImage"));
         Assert.Equal("toggleOn", Host.Printed(next, "Tether.MovementController.buttonImage"));
+    }
+
+    [Fact]
+    public void EachTrackPickedPlaysIsKeptAndCountsOnceTowardTheMusicMedal()
+    {
+        string data = Host.NewDataFolder();
+        string output = Host.Play(OptionsScreen + @"
+new Medals MedalsControl
+new Overlay MedalOverlay Animator
+call Options.Options.SelectTrack 1
+call Options.Options.SelectTrack 2
+call Options.Options.SelectTrack 3
+call Options.Options.SelectTrack 3
+print GameControl.control.MusicMedalTracker
+print Title.AudioSource
+run 1.5
+print GameControl.control.MusicMedalPlayed
+", data);
+        string next = Host.Play("new GameControl GameControl\nprint GameControl.control.soundtrackNumber\n", data);
+
+        Assert.Equal("3", Host.Printed(output, "GameControl.control.MusicMedalTracker"));
+        Assert.Equal("Title playing Track 3", Host.Printed(output, "Title.AudioSource"));
+        Assert.Equal("True", Host.Printed(output, "GameControl.control.MusicMedalPlayed"));
+        Assert.Equal("3", Host.Printed(next, "GameControl.control.soundtrackNumber"));
     }
 
     [Fact]
