@@ -349,6 +349,32 @@ run 1
         Assert.Equal("stars_03", P(again, "Stars_L3.Stars_S1.Stars_L3.sprite"));
     }
 
+    [Fact]
+    public void Level4ResultsPayItsStarsKeepThemForTheLevelSelectAndThenPayTheRepeatBonus()
+    {
+        string data = Host.NewDataFolder();
+        string win = @"
+new GameControl GameControl
+new StarControl StarControl
+run 0.1
+set StarControl.StarControl.starParameter_01 true
+set StarControl.StarControl.starParameter_03 true
+" + Results("L4") + @"
+print Star3.Animator
+call ""1 Star"".StarBonus_L4.StarBonus_01
+call ""2 Star"".StarBonus_L4.StarBonus_02
+print Bonus.Text
+run 1
+";
+        string first = Host.Play(win, data);
+        string select = Host.Play("new GameControl GameControl\nnew Stars_L4 Stars_S1\nrun 0.1\nprint Stars_L4.Stars_S1.Stars_L4.sprite\n", data);
+        string again = Host.Play(win, data);
+        Assert.Equal("Star3 enabled=False", P(first, "Star3.Animator"));
+        Assert.Equal("BONUS: 1500", P(first, "Bonus.Text"));
+        Assert.Equal("stars_02", P(select, "Stars_L4.Stars_S1.Stars_L4.sprite"));
+        Assert.Equal("BONUS: 500", P(again, "Bonus.Text"));
+    }
+
     [Theory]
     [InlineData("L1_LevelUnlock", "level_02")]
     [InlineData("L2_LevelUnlock", "level_03")]
