@@ -11,6 +11,7 @@ public class RTSpawner : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         RTSpawnChance = Random.Range(0, 100);
+        DetermineRTSpawn();
 
     }
 

@@ -1398,7 +1398,7 @@ public class Store : MonoBehaviour
 			{
 				GameControl.control.Vault -=  missionSkipPrice;
 				GameControl.control.missionSelector += Random.Range(1,8);
-				if(GameControl.control.missionSelector > 17)
+				if(GameControl.control.missionSelector > 3)
 				{
 					GameControl.control.missionSelector = 1;
 				}
@@ -1426,7 +1426,7 @@ public class Store : MonoBehaviour
 			{
 				GameControl.control.Vault -=  missionSkipPrice;
 				GameControl.control.missionSelector += Random.Range(1,8);
-				if(GameControl.control.missionSelector > 17)
+				if(GameControl.control.missionSelector > 3)
 				{
 					GameControl.control.missionSelector = 1;
 				}
@@ -1454,7 +1454,7 @@ public class Store : MonoBehaviour
 			{
 				GameControl.control.Vault -=  missionSkipPrice;
 				GameControl.control.missionSelector += Random.Range(1,8);
-				if(GameControl.control.missionSelector > 17)
+				if(GameControl.control.missionSelector > 3)
 				{
 					GameControl.control.missionSelector = 1;
 				}

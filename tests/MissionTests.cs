@@ -347,6 +347,20 @@ print GameControl.control.missionSelector
     }
 
     [Fact]
+    public void ASkippedSpecOpsMissionStaysOneOfTheThreeKindsAndTheRunsEndShowsItsStatus()
+    {
+        const string Skip = "call Store.Store.MissionSkip\nprint GameControl.control.missionSelector\n";
+        string output = Host.Play(StoreBuy.Replace("call LevelManager", Skip + Skip + "call LevelManager") + Scenes.Survival + Panel + "run 1\n" + LoseScreen + @"
+print Status.StatusOverlay.MissionSuccessPanel
+print Status.StatusOverlay.MissionFailedPanel
+");
+        Assert.DoesNotContain("Exception", output);
+        // Each skip draws the selector on, wrapping past 3 to 1.
+        Assert.All(All(output, "GameControl.control.missionSelector").Skip(1), s => Assert.InRange(float.Parse(s, CultureInfo.InvariantCulture), 0.01f, 3f));
+        Assert.Contains("(active)", P(output, "Status.StatusOverlay.MissionSuccessPanel") + P(output, "Status.StatusOverlay.MissionFailedPanel"));
+    }
+
+    [Fact]
     public void APotatoMissionsRunSpawnsASpacePotatoAndTouchingItCounts()
     {
         string output = Play(Panel + @"

@@ -181,6 +181,15 @@ run 1
         Assert.DoesNotContain("couldn't be called", output);
     }
 
+    [Fact]
+    public void ARevivePointWhoseRollFallsIn70To75SpawnsAReviveToken()
+    {
+        string points = string.Concat(Enumerable.Range(1, 30).Select(i => $"new RT{i} RTSpawner\nset RT{i}.RTSpawner.ReviveToken @Token\n"));
+        string output = Play("prefab Token ReviveToken Rigidbody2D Animator CircleCollider2D\n" + points + "run 0.5\nprint Token(Clone)\n");
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal("Token(Clone) (active)", P(output, "Token(Clone)"));
+    }
+
     [Theory]
     [InlineData(false, false, "1")]
     [InlineData(true, false, "2")]
