@@ -236,7 +236,10 @@ void OnTriggerExit2D(Collider2D trigger)
 	void handleBuffer()
 	{
 		anim.SetBool("destroyed", true);
-		Destroy(HomingTarget.gameObject);
+		if (HomingTarget != null)
+		{
+			Destroy(HomingTarget.gameObject);
+		}
 		StartCoroutine("destroyAsteroid");
 	}
 

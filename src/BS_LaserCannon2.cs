@@ -35,6 +35,7 @@ public class BS_LaserCannon2 : MonoBehaviour
     public void StopCharge () {
         if (!currentlyFiring) {
             StopCoroutine ("BeginChargeSequence");
+            chargeParticles.Stop ();
             muzzleFlash.SetActive (false);
             laserBeam.SetActive (false);
             playingAttack = false;

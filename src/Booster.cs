@@ -24,7 +24,7 @@ public class Booster : MonoBehaviour {
 	{
 	}
 
-	private void OnCollsionEnter2D( Collision2D col)
+	private void OnCollisionEnter2D( Collision2D col)
 	{
 		if (col.gameObject.name == "Ninja_Player") 
 		{

@@ -215,6 +215,14 @@ public class BoosterEquip : MonoBehaviour
 			SSBooster.sprite = unequipped;
 		}
 
+		if (GameControl.control.L_Booster && SelectedBooster != 5) {
+			LBooster.sprite = equipped;
+		} else if (!GameControl.control.L_Booster && SelectedBooster == 5) {
+			LBooster.sprite = selected;
+		} else if (!GameControl.control.L_Booster && SelectedBooster != 5) {
+			LBooster.sprite = unequipped;
+		}
+
 	}
 
 	public void updateBooster () {

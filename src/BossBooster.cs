@@ -20,7 +20,7 @@ public class BossBooster : MonoBehaviour {
 		
 	}
 
-    void OnCollsionEnter2D(Collision2D col)
+    void OnCollisionEnter2D(Collision2D col)
     {
         if (col.gameObject.name == "Ninja_Player")
         {

@@ -45,7 +45,7 @@ public class CoinSpawner : MonoBehaviour
 	}
 
 	void ReviveTokenChanceGenerator () {
-        TokenChance = Random.Range(0, 1);
+        TokenChance = Random.Range(0, 2);
     }
 	//Station variants of each coin group, minus coin, plus coin and neutral coin
 	void CoinGroupInstance ()

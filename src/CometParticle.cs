@@ -8,7 +8,7 @@ public class CometParticle : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		comet = FindObjectOfType<Comet>();
+		comet = GetComponentInParent<Comet>();
 		particleToComet = transform.position - comet.transform.position;
 	}
 	

@@ -81,7 +81,7 @@ public class Drone : MonoBehaviour {
             if (this.gameObject.tag == "A_Small" && !counted)
             {
                 counted = true;
-                GameControl.control.LongHaulMedalTracker += 5;
+                GameControl.control.Score += 5;
                 StarControl.starController.parameter2Tracker++;
                 StartCoroutine("ScorePlusFive");
             }

@@ -15,8 +15,8 @@ public class EscapeManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// GetKey stays true while a key is held, so LoadLevel can fire repeatedly.
-		if(Input.GetKey(KeyCode.Escape) || Input.GetKey(KeyCode.Home))
+		// GetKeyDown is true only on the frame a key goes down, so a held key loads once.
+		if(Input.GetKeyDown(KeyCode.Escape) || Input.GetKeyDown(KeyCode.Home))
         {
             levelManager.LoadLevel("Start Screen");
         }

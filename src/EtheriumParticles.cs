@@ -8,7 +8,7 @@ public class EtheriumParticles : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		comet = FindObjectOfType<EtheriumComet>();
+		comet = GetComponentInParent<EtheriumComet>();
 		particleToComet = transform.position - comet.transform.position;
 	}
 	

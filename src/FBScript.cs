@@ -152,6 +152,7 @@ public class FBScript : MonoBehaviour {
 				Debug.Log ("FB is not logged in");
 			}
 		}
+		DealWithFBMEnus(FB.IsLoggedIn); //change display when logged in
 	}
 
 
@@ -265,6 +266,11 @@ public class FBScript : MonoBehaviour {
 	void ScoresCallback(IResult result){ //callback that breaks down the IResult info and displays it accordingly
 
 		RankInt = 1; // start at first place
+
+		if (result.Error != null) { //a failed query has no data to list
+			Debug.Log (result.Error);
+			return;
+		}
 
 		IDictionary<string,object> resultData = result.ResultDictionary; //format all of the returned data in a dictionary
 
@@ -402,10 +408,9 @@ public class FBScript : MonoBehaviour {
 		FB.API("/me/scores", HttpMethod.POST, delegate(IGraphResult resultScore)
 			{
 				Debug.Log("Score Submit Result " + resultScore.RawResult);
+				QueryScore (); //list the scores once the post is done
 			}
 		,dic);
-
-		QueryScore ();
 
 	}
 

@@ -17,7 +17,7 @@ public class FrenchFry : MonoBehaviour {
 		movement = -10f;
 		laserBolt.velocity = new Vector2 (movement, 0);
 
-		transform.rotation = Quaternion.AngleAxis (30, Vector3.up);
+		transform.rotation = Quaternion.AngleAxis (30, Vector3.forward);
 	}
 	
 	// Update is called once per frame

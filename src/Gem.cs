@@ -88,7 +88,7 @@ public class Gem : MonoBehaviour {
 			
 			//TURN OFF PARTLE 
 			
-			GemParticle.controller.StopParticles ();
+			GetComponentInChildren<GemParticle> ().StopParticles ();
 			
 			anim.SetBool ("destroyed", true);
 			

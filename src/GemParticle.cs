@@ -15,7 +15,7 @@ public class GemParticle : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		gem = FindObjectOfType<Gem>(); //get initial particle position and match it with any subsequent particle changes from power-ups
+		gem = GetComponentInParent<Gem>(); //get initial particle position and match it with any subsequent particle changes from power-ups
 		particleToGem = (transform.position - gem.transform.position);
 		gemTrail = GetComponent<ParticleSystem> ();
 		

@@ -24,7 +24,7 @@ public class GemStone : MonoBehaviour {
 		anim = GetComponent<Animator> ();
 
 		gemstone = GetComponent<Rigidbody2D> (); //grab rigidbody2D
-		gemParticle = FindObjectOfType<GemParticle>(); //who is tracking our gem's position?
+		gemParticle = GetComponentInChildren<GemParticle>(); //who is tracking our gem's position?
 
 		movement = Random.Range (-2.0f, -4.5f);
 		direction = Random.Range (1.0f, 4.0f); //move up and down

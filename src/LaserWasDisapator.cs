@@ -32,6 +32,7 @@ public class LaserWasDisapator : MonoBehaviour {
 	void Awake(){
 
 		controller = this;
+		canFade = true;
 
 		if (GameControl.control.CurrentSword == 0) {
 
@@ -123,7 +124,6 @@ public class LaserWasDisapator : MonoBehaviour {
 	void Start () {
 		
 
-		canFade = true;
 		buffer = true;
 		boomerang = false;
 			
@@ -240,7 +240,7 @@ public class LaserWasDisapator : MonoBehaviour {
 
 	public void FadeAlpha(float aValue, float aTime)
 	{
-		while(alphaLevel > 0)
+		if(alphaLevel > 0)
 		{
 			alphaLevel -= ((0.0001f * Time.deltaTime)/aTime);
 			GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, alphaLevel);

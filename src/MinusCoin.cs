@@ -39,6 +39,7 @@ public class MinusCoin : MonoBehaviour
 			minusCoinBuffer = true;
 			audio.clip = coinDrop;
 			audio.PlayOneShot(coinDrop);
+			StartCoroutine("bufferMinusCoin");
 		}		
 	}
 	

@@ -432,6 +432,7 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
             skipPriceM3 = 250f;
         }
         
+        MissionParameters();
         valueTextM1.text = "" + GameControl.control.mission_01_Reward;
         valueTextM2.text = "" + GameControl.control.mission_02_Reward;
         valueTextM3.text = "" + GameControl.control.mission_03_Reward;
@@ -440,7 +441,6 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
         hardMission = false;
         deadParameter = false;
         reviveParameter = false;
-        MissionParameters();
     }
 
     public void SkipMissionM1()
@@ -1878,13 +1878,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     missileBuyParameter = 1;
                 }
                 GameControl.control.mission_01_Reward = 1000;
+                persistant_M1 = true;
             }
             else if (GameControl.control.TotalMissiles >= 11)
             {
                 GameControl.control.mission_01 = false;
                 MissionGenerator();
             }
-            persistant_M1 = true;
         }
         if (missionSelector_02 > 27 && missionSelector_02 <= 28)
         {
@@ -1903,13 +1903,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     missileBuyParameter = 1;
                 }
                 GameControl.control.mission_02_Reward = 1000;
+                persistant_M2 = true;
             }
             else if (GameControl.control.TotalMissiles >= 11)
             {
                 GameControl.control.mission_02 = false;
                 MissionGenerator();
             }
-            persistant_M2 = true;
         }
         if (missionSelector_03 > 27 && missionSelector_03 <= 28)
         {
@@ -1928,13 +1928,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     missileBuyParameter = 1;
                 }
                 GameControl.control.mission_03_Reward = 1000;
+                persistant_M3 = true;
             }
             else if (GameControl.control.TotalMissiles >= 11)
             {
                 GameControl.control.mission_03 = false;
                 MissionGenerator();
             }
-            persistant_M3 = true;
         }
 
         if (missionSelector_01 > 28 && missionSelector_01 <= 29)
@@ -4108,7 +4108,7 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
         if (File.Exists(Application.persistentDataPath + "/sm_save/sm_ParameterData.dat"))
         {
             BinaryFormatter bf = new BinaryFormatter();
-            FileStream file = File.Open(Application.persistentDataPath + "/sm_save/sm_ParameterData.dat", FileMode.Open);
+            using FileStream file = File.Open(Application.persistentDataPath + "/sm_save/sm_ParameterData.dat", FileMode.Open);
             MissionData data = (MissionData)bf.Deserialize(file);
             file.Close();
 

@@ -145,6 +145,7 @@ public class Ninja_Script : MonoBehaviour
         healthBuffer = true;
         swordBuffer = true;
         moneyBuffer = true;
+        collectedMoneyBooster = false;
         plusText = false;
         missionRetry = false;
         tutBuffer1 = false;
@@ -231,8 +232,8 @@ public class Ninja_Script : MonoBehaviour
             anim.SetInteger("Costume", 8374);
         }
 
-        TankMedalConditionChecker();
         ConditionChecker();
+        TankMedalConditionChecker();
         DoubleLifeCondition();
         StarControl.starController.ResetStars();
 
@@ -451,7 +452,7 @@ public class Ninja_Script : MonoBehaviour
     {
         if (invulnerable != true && HealthBar.HealthControl.hitCount <= 1)//Kills The Player
         {
-            if (reviving == false)
+            if (reviving == false && isAlive)
             {
                 HealthBar.HealthControl.hitCount = 0;
                 HealthBar.HealthControl.UpdateHealth();
@@ -484,7 +485,7 @@ public class Ninja_Script : MonoBehaviour
     //=========================================================================
     void killPlayerNonDestructable()
     {
-        if (reviving == false)
+        if (reviving == false && isAlive)
         {
             isAlive = false;
 
@@ -1003,16 +1004,19 @@ public class Ninja_Script : MonoBehaviour
                 {
                     scoreManager.coinCount -= 250;
                 }
-                else if (scoreManager.coinCount <= 10000)
+                else
                 {
                     scoreManager.coinCount -= 500;
                 }
             }
             if (trigger.gameObject.name == "Plus_Coin(Clone)" && plusCoin == false)
             {
-                MissionHandler.controller.shootingStarHitTrackerM1 += 1;
-                MissionHandler.controller.shootingStarHitTrackerM2 += 1;
-                MissionHandler.controller.shootingStarHitTrackerM3 += 1;
+                if (!inLevel && !inTut)
+                {
+                    MissionHandler.controller.shootingStarHitTrackerM1 += 1;
+                    MissionHandler.controller.shootingStarHitTrackerM2 += 1;
+                    MissionHandler.controller.shootingStarHitTrackerM3 += 1;
+                }
                 plusCoin = true;
                 StartCoroutine("bufferPlusCoin");
                 StartCoroutine("PlusFiveHundred");

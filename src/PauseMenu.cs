@@ -155,12 +155,15 @@ public class PauseMenu : MonoBehaviour {
             TimeWarp = 1;
         }
 
-        // A new TimeStopper starts on each paused frame, and StopCoroutine by name stops all of
-        // them on the first unpaused frame. PauseMedalTracker therefore rises only after a single
-        // pause lasts 60 real seconds.
+        // TimeStopper starts on the first paused frame, while the pause panel is still hidden, and
+        // StopCoroutine by name stops it on the first unpaused frame. PauseMedalTracker therefore
+        // rises once when a single pause lasts 60 real seconds.
         if (isPaused == true && StarParameters == false)
         {
-            StartCoroutine("TimeStopper");
+            if (pausePanel.activeSelf == false)
+            {
+                StartCoroutine("TimeStopper");
+            }
             PauseGame(true);
            
             if (GameControl.control.activeMission == true)

@@ -29,10 +29,11 @@ public class RTSpawner : MonoBehaviour {
 
     IEnumerator RSCooldown()
     {
-        isRunningRTS = true;
         if (!isRunningRTS)
         {
+            isRunningRTS = true;
             yield return new WaitForSeconds(80);
+            RTSpawnChance = Random.Range(0, 100);
             DetermineRTSpawn();
         }
     }

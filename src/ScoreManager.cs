@@ -82,7 +82,7 @@ public class ScoreManager : MonoBehaviour
 
 			if (GameControl.control.Score > GameControl.control.HighScore) 
 			{																//If the player's score is more than their max score, the max score is now the player's score.
-				highScoreCount = scoreCount;								//Sets the high score.
+				highScoreCount = GameControl.control.Score;				//Sets the high score.
 				GameControl.control.HighScore = GameControl.control.Score;
 
 				GameControl.control.HighScoreConditionSet = true;

@@ -406,6 +406,16 @@ public class StoreBooster : MonoBehaviour {
         else if (GameControl.control.SS_Booster == false && SelectedBooster != 4)
             SSBooster.sprite = unequipped;
 
+        //Life booster
+        if (GameControl.control.L_Booster == true && SelectedBooster != 5)
+            LBooster.sprite = equipped;
+
+        else if (GameControl.control.L_Booster == false && SelectedBooster == 5)
+            LBooster.sprite = selected;
+
+        else if (GameControl.control.L_Booster == false && SelectedBooster != 5)
+            LBooster.sprite = unequipped;
+
     }
 
     public void updateBooster()

@@ -65,6 +65,7 @@ public class StoreSwords : MonoBehaviour
     {
         //call ownedtext from the start method
         OwnedText();
+        Purchased = GameControl.control.Sword_00; //the basic katana is selected at the start
         Promo = false;
 
         SwordImageEquip();
@@ -82,6 +83,16 @@ public class StoreSwords : MonoBehaviour
     {
 
         GameControl.control.Sword_00 = true;
+
+        //switch text entry for basic katana
+        if (GameControl.control.Sword_00 && GameControl.control.CurrentSword != 0)
+        {
+            s0.text = "OWNED";
+        }
+        else if (GameControl.control.Sword_00 && GameControl.control.CurrentSword == 0)
+        {
+            s0.text = "EQUIPPED";
+        }
 
         //switch text entry for ex caliber
         if (GameControl.control.Sword_01 && GameControl.control.CurrentSword != 1)

@@ -47,13 +47,13 @@ public class TutorialAsteroid : MonoBehaviour
         //Method for when the player hits the asteroids. based on asteroid tag will activate different animation or sound based on consausence of the hit.
         if (col.gameObject.tag == "Player")
         {
-            if (gameObject.tag == "A_Small" && Ninja_Script.SwordCount >= 0)
+            if (gameObject.tag == "A_Small" && TutorialNinja.SwordCount >= 0)
             {
                 handleHit();
             }
             if (gameObject.tag == "A_Med")
             {
-                if (Ninja_Script.SwordCount >= 1)
+                if (TutorialNinja.SwordCount >= 1)
                 {
                     handleHit();
                 }
@@ -65,7 +65,7 @@ public class TutorialAsteroid : MonoBehaviour
             }
             if (gameObject.tag == "A_Large")
             {
-                if (Ninja_Script.SwordCount >= 2)
+                if (TutorialNinja.SwordCount >= 2)
                 {
                     handleHit();
                 }

@@ -25,7 +25,7 @@ public class TutorialBooster : MonoBehaviour {
 	
 	}
 
-    void OnCollsionEnter2D(Collision2D col)
+    void OnCollisionEnter2D(Collision2D col)
     {
         if (col.gameObject.name == "Ninja_Player")
         {

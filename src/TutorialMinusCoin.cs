@@ -41,6 +41,7 @@ public class TutorialMinusCoin : MonoBehaviour
             minusCoinBuffer = true;
             audio.clip = coinDrop;
             audio.PlayOneShot(coinDrop);
+            StartCoroutine("bufferMinusCoin");
         }
     }
     IEnumerator bufferMinusCoin()

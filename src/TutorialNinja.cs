@@ -361,7 +361,7 @@ public class TutorialNinja : MonoBehaviour {
                     scoreManager.coinCount -= 250;
                 }
 
-                else if (scoreManager.coinCount <= 10000)
+                else
                 {
                     scoreManager.coinCount -= 500;
                 }

@@ -51,7 +51,10 @@ public class UFO : MonoBehaviour {
         if (trigger.gameObject.name == "LaserSweeper" && gameObject.tag == "UFO_Laser" )
         {
             Instantiate(laserBlast, spawnPoint.position, spawnPoint.rotation);
-            audio.PlayOneShot(laserFire);
+            if (GameControl.control.muteSFX == false)
+            {
+                audio.PlayOneShot(laserFire);
+            }
         }
 
         //Destruction Method attached to Destruction wall

@@ -135,8 +135,14 @@ run 16
 print LaserNode(Clone)
 call Ninja_Player.Ninja_Attack.Attack
 run 0.35
+print GameControl.control.Score
 touch DroneSmall(Clone) LaserWave(Clone)
+print GameControl.control.Score
 touch PowerCore Ninja_Player
+new Plus_Coin(Clone) BoxCollider2D
+tag Plus_Coin(Clone) Coin
+touch Ninja_Player Plus_Coin(Clone)
+print MissionHandler.MissionHandler.shootingStarHitTrackerM1
 run 0.1
 print ParTracker.L1_ParTracker.par2Tracker
 run 165
@@ -153,13 +159,18 @@ print GameControl.control.Vault
 print GameControl.control.level01_star02
 ");
         Assert.Equal("LaserNode(Clone) (active)", P(output, "LaserNode(Clone)"));
+        string[] score = All(output, "GameControl.control.Score");
+        Assert.Equal(5, F(score[1]) - F(score[0]));
+        // A level's shooting stars feed no survival mission.
+        Assert.Equal("0", P(output, "MissionHandler.MissionHandler.shootingStarHitTrackerM1"));
         Assert.Equal("2", P(output, "ParTracker.L1_ParTracker.par2Tracker"));
         // No laser node touched and no hit taken: stars 1 and 3 of 3; 2 of the 50 drones and cores.
         Assert.Equal("TFT", Stars(output));
         Assert.Equal("True", P(output, "GameControl.control.level_02"));
         Assert.Contains("scene: 01_Win Screen", output);
         Assert.Equal("BONUS: 1500", P(output, "Bonus.Text"));
-        Assert.Equal("1500", P(output, "GameControl.control.Vault"));
+        // The shooting star's 500 and the bonus.
+        Assert.Equal("2000", P(output, "GameControl.control.Vault"));
         Assert.Equal("True", P(output, "GameControl.control.level01_star02"));
         Assert.DoesNotContain("Exception", output);
     }

@@ -12,6 +12,20 @@ new Overlay MedalOverlay Animator
     static string Print(string output, string path) => Host.Printed(output, path);
 
     [Fact]
+    public void ARunStartedWithFullAttackAShieldTheLifeRiderAndEtheriumCountsForTheTankMedal()
+    {
+        string output = Host.Play(Scenes.Survival + @"
+set GameControl.control.A_Booster true
+set GameControl.control.S_Booster true
+set GameControl.control.CurrentMissile 9
+set GameControl.control.EtheriumVault 1
+run 0.1
+print GameControl.control.TankMedalTracker
+");
+        Assert.Equal("1", Print(output, "GameControl.control.TankMedalTracker"));
+    }
+
+    [Fact]
     public void MedalsEarnedInARunPopUpAndShowOnTheMedalScreenAtTheNextStart()
     {
         string data = Host.NewDataFolder();

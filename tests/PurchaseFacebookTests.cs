@@ -75,6 +75,8 @@ run 0.5
 print GameControl.control.facebookFirstLogin
 print GameControl.control.Missile_99
 print Reward
+print FBController.FBScript.DialogLoggedIn
+print FBController.FBScript.DialogLoggedOut
 ";
 
     [Fact]
@@ -88,6 +90,8 @@ print Reward
         Assert.Equal("True", Host.Printed(first, "GameControl.control.facebookFirstLogin"));
         Assert.Equal("True", Host.Printed(first, "GameControl.control.Missile_99"));
         Assert.Equal("Reward (active)", Host.Printed(first, "Reward"));
+        Assert.Equal("DialogLoggedIn (active)", Host.Printed(first, "FBController.FBScript.DialogLoggedIn"));
+        Assert.Equal("DialogLoggedOut (inactive)", Host.Printed(first, "FBController.FBScript.DialogLoggedOut"));
         Assert.Contains("SUCCESS 02: FB is logged in", later);
         Assert.Equal("Reward (inactive)", Host.Printed(later, "Reward"));
         Assert.DoesNotContain("Exception", first + later);

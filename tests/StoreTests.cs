@@ -225,6 +225,7 @@ call Boosters.StoreBooster.SelectBooster 4
 call Boosters.StoreBooster.BuyBooster
 call Boosters.StoreBooster.SelectBooster 5
 call Boosters.StoreBooster.BuyBooster
+print Boosters.StoreBooster.LBooster
 print GameControl.control.Vault
 print Boosters.StoreBooster.SB_C
 call Boosters.BoosterEquip.SelectBooster 1
@@ -273,6 +274,7 @@ print GameControl.control.SS_Booster
 
         // Shield 2 x 100, attack 250, money 1000 (no coin phaser), shooting-star inverter 1500, extra life 2500.
         Assert.Equal("2", P(output, "Boosters.StoreBooster.SB_C"));
+        Assert.Equal("selected", P(output, "Boosters.StoreBooster.LBooster"));
         Assert.Equal("4", P(output, "GameControl.control.BoosterMedalTracker"));
         Assert.Equal("1", P(output, "Ninja_Player.Ninja_Script.ShieldCount"));
         Assert.Equal("2", P(output, "Ninja_Script.SwordCount"));
@@ -452,6 +454,8 @@ new Swords StoreSwords AudioSource
 new Costumes StoreCostume_02 AudioSource
 new Boosters StoreBooster AudioSource
 run 0.1
+call Swords.StoreSwords.BuySword
+print GameControl.control.hasMissionSword
 print GameControl.control.Vault
 print Missiles.Store.m3
 print Swords.StoreSwords.s1
@@ -478,6 +482,8 @@ print GameControl.control.Vault
         Assert.Contains("GameControl.control.Vault = 7900\n", output);
         Assert.Equal("EQUIPPED", P(output, "Missiles.Store.m3"));
         Assert.Equal("EQUIPPED", P(output, "Swords.StoreSwords.s1"));
+        // Buy before any pick is the owned basic sword: not sold again, no sword bought for the missions.
+        Assert.Equal("False", P(output, "GameControl.control.hasMissionSword"));
         Assert.Equal("EQUIPPED", P(output, "Costumes.StoreCostume_02.costumePrice_02"));
         Assert.Equal("1", P(output, "Boosters.StoreBooster.SB_C"));
         Assert.Equal("True", P(output, "GameControl.control.S_Booster"));

@@ -190,6 +190,35 @@ run 1
         Assert.Equal("Token(Clone) (active)", P(output, "Token(Clone)"));
     }
 
+    [Fact]
+    public void TheCoinSpawnersReviveTokenChanceComesUpAndSpawnsAToken()
+    {
+        string output = Play(@"
+prefab Token ReviveToken Rigidbody2D Animator CircleCollider2D
+set Spawner.CoinSpawner.reviveToken @Token
+run 260
+print Token(Clone)
+");
+        Assert.Equal("Token(Clone) (active)", P(output, "Token(Clone)"));
+    }
+
+    [Fact]
+    public void ARevivePointThatMissesRollsAgainAfterItsCooldown()
+    {
+        string output = Host.Play(@"
+prefab Token ReviveToken Rigidbody2D Animator CircleCollider2D
+new RT RTSpawner
+set RT.RTSpawner.ReviveToken @Token
+run 0.5
+print RT.RTSpawner.RTSpawnChance
+run 80.5
+print RT.RTSpawner.RTSpawnChance
+run 80.5
+print RT.RTSpawner.RTSpawnChance
+");
+        Assert.True(All(output, "RT.RTSpawner.RTSpawnChance").Distinct().Count() > 1);
+    }
+
     [Theory]
     [InlineData(false, false, "1")]
     [InlineData(true, false, "2")]
@@ -229,7 +258,7 @@ print GameControl.control.HighScoreConditionSet
     {
         string mines = string.Concat(Enumerable.Range(1, 4).Select(i =>
             $"new Mine{i} Contact_Mine Rigidbody2D Animator AudioSource CircleCollider2D\ntag Mine{i} Mine\n"));
-        string output = Play("set GameControl.control.S_Booster true\n" + mines + @"
+        string output = Play("set GameControl.control.S_Booster true\n" + mines + MegaLaser + @"
 run 1
 touch Ninja_Player Mine1
 print Ninja_Player.Ninja_Script.ShieldCount
@@ -247,7 +276,9 @@ touch Ninja_Player Mine4
 print Ninja_Script.isAlive
 print GameControl.control.MineMedalTracker
 print MissionHandler.MissionHandler.hitTrackerM1
+touch Ninja_Player MegaLaser
 run 3.5
+print GameControl.control.CloseMedalTracker
 print PauseMenu.PauseMenu.doubleLifePanel
 print PauseMenu.PauseMenu.reviveDoubleCost
 print Time.timeScale
@@ -259,6 +290,8 @@ print Time.timeScale
         // Each hit feeds the mission hit tracker; the mine medal misses the run's first hit (collisionBuffer starts true).
         Assert.Equal("4", P(output, "MissionHandler.MissionHandler.hitTrackerM1"));
         Assert.Equal("3", P(output, "GameControl.control.MineMedalTracker"));
+        // The killing hit and a hazard touched after death end the run once.
+        Assert.Equal("1", P(output, "GameControl.control.CloseMedalTracker"));
         Assert.Equal("doubleLifePanel (active)", P(output, "PauseMenu.PauseMenu.doubleLifePanel"));
         Assert.Equal("Revive for 1 ?", P(output, "PauseMenu.PauseMenu.reviveDoubleCost"));
         Assert.Equal("0", P(output, "Time.timeScale"));
@@ -342,12 +375,89 @@ print GameControl.control.Score
 call PauseMenu.PauseMenu.pauseGameMenu
 run 0.1
 print Time.timeScale
+run 61
+print GameControl.control.PauseMedalTracker
 ");
         Assert.Equal(new[] { "pausePanel (active)", "pausePanel (inactive)" }, All(output, "PauseMenu.PauseMenu.pausePanel"));
         Assert.Equal(new[] { "0", "1", "0" }, All(output, "Time.timeScale"));
         string[] score = All(output, "GameControl.control.Score");
         Assert.Equal(score[0], score[1]);
         Assert.True(F(score[2]) > F(score[1]));
+        // A pause of a minute counts once for the pause medal.
+        Assert.Equal("1", P(output, "GameControl.control.PauseMedalTracker"));
+    }
+
+    [Fact]
+    public void AnAsteroidThatMeetsABufferBreaksUp()
+    {
+        string output = Play(@"
+new Rock Asteroid Rigidbody2D Animator ParticleSystem AudioSource PolygonCollider2D
+tag Rock A_Small
+new Buffer BoxCollider2D
+tag Buffer buffer
+run 0.1
+touch Rock Buffer
+print Rock.PolygonCollider2D.enabled
+print Rock.Animator
+");
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal("False", P(output, "Rock.PolygonCollider2D.enabled"));
+        Assert.Contains("destroyed=True", P(output, "Rock.Animator"));
+    }
+
+    [Fact]
+    public void EachTrailFollowsItsOwnGemOrCometAndGoesWithIt()
+    {
+        string output = Play(@"
+new GemA Gem Rigidbody2D Animator PolygonCollider2D
+new TrailA GemParticle ParticleSystem
+set TrailA.Transform.parent @GemA
+new GemB Gem Rigidbody2D Animator PolygonCollider2D
+set GemB.Transform.position 10 3 0
+new TrailB GemParticle ParticleSystem
+set TrailB.Transform.position 10 3 0
+set TrailB.Transform.parent @GemB
+new CometA Comet Rigidbody2D Animator AudioSource PolygonCollider2D
+new SparksA CometParticle
+set SparksA.Transform.parent @CometA
+new CometB Comet Rigidbody2D Animator AudioSource PolygonCollider2D
+set CometB.Transform.position 10 8 0
+new SparksB CometParticle
+set SparksB.Transform.position 10 8 0
+set SparksB.Transform.parent @CometB
+new OreA EtheriumComet Rigidbody2D Animator AudioSource PolygonCollider2D
+new GlowA EtheriumParticles
+set GlowA.Transform.parent @OreA
+new OreB EtheriumComet Rigidbody2D Animator AudioSource PolygonCollider2D
+set OreB.Transform.position 10 4 0
+new GlowB EtheriumParticles
+set GlowB.Transform.position 10 4 0
+set GlowB.Transform.parent @OreB
+run 1
+print GemB.Transform.position
+print TrailB.Transform.position
+print CometB.Transform.position
+print SparksB.Transform.position
+print OreB.Transform.position
+print GlowB.Transform.position
+touch GemA Ninja_Player
+run 2.5
+print TrailB.Transform.position
+");
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(P(output, "GemB.Transform.position"), All(output, "TrailB.Transform.position")[0]);
+        Assert.Equal(P(output, "CometB.Transform.position"), P(output, "SparksB.Transform.position"));
+        Assert.Equal(P(output, "OreB.Transform.position"), P(output, "GlowB.Transform.position"));
+    }
+
+    [Fact]
+    public void AMoneyBoosterCollectedInOneRunWorksInTheNext()
+    {
+        const string Money = "new \"Money Booster\" Booster Animator Rigidbody2D CircleCollider2D\ntag \"Money Booster\" Booster\n" +
+            "run 0.1\ntouch Ninja_Player \"Money Booster\"\nprint ScoreManager.Coin2X\n";
+        string output = Play(Money + "call LevelManager.LevelManager.LoadLevel Survival\nrun 0.1\n" + Scenes.Survival + Money);
+        Assert.Contains("scene: Survival", output);
+        Assert.Equal(new[] { "True", "True" }, All(output, "ScoreManager.Coin2X"));
     }
 
     [Fact]

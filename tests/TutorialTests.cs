@@ -31,6 +31,8 @@ new ""Attack Booster"" TutorialBooster Animator Rigidbody2D BoxCollider2D
 tag ""Attack Booster"" Booster
 new Rock TutorialAsteroid Animator Rigidbody2D PolygonCollider2D
 tag Rock A_Small
+new MedRock TutorialAsteroid Animator Rigidbody2D PolygonCollider2D
+tag MedRock A_Med
 new Coin BoxCollider2D
 tag Coin Coin
 new Diamond(Clone) BoxCollider2D
@@ -57,8 +59,10 @@ key Mouse0
 run 0.5
 print LaserWaveMedium(Clone)
 touch Rock Ninja_Player
+touch MedRock Ninja_Player
 run 0.1
 print Rock.PolygonCollider2D.enabled
+print MedRock.PolygonCollider2D.enabled
 touch Ninja_Player Coin
 touch Ninja_Player Diamond(Clone)
 print plus250(Clone)
@@ -82,6 +86,8 @@ print GameControl.control.Tutorial
         Assert.Equal("LaserWave(Clone) (active)", Host.Printed(output, "LaserWave(Clone)"));
         Assert.Equal("LaserWaveMedium(Clone) (active)", Host.Printed(output, "LaserWaveMedium(Clone)"));
         Assert.Equal("False", Host.Printed(output, "Rock.PolygonCollider2D.enabled"));
+        // The upgraded tutorial sword breaks a medium asteroid.
+        Assert.Equal("False", Host.Printed(output, "MedRock.PolygonCollider2D.enabled"));
         Assert.Equal("plus250(Clone) (active)", Host.Printed(output, "plus250(Clone)"));
         Assert.Equal("1751", Host.Printed(output, "GameControl.control.Vault"));
         Assert.Equal("Minus_Coin(Clone) stopped coinDrop", Host.Printed(output, "Minus_Coin(Clone).AudioSource"));

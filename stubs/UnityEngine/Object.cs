@@ -43,6 +43,22 @@ namespace UnityEngine
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
+        // As in Unity: this object or the nearest parent that has one; this object or, depth first, an active child.
+        public T GetComponentInParent<T>()
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+                if (t.GetComponent<T>() is T found) return found;
+            return default;
+        }
+
+        public T GetComponentInChildren<T>()
+        {
+            if (gameObject.activeInHierarchy && GetComponent<T>() is T found) return found;
+            foreach (Transform child in transform.children)
+                if (child.GetComponentInChildren<T>() is T inChild) return inChild;
+            return default;
+        }
+
         // A copy of this component's state for a clone; MonoBehaviours are copied field by field instead.
         internal virtual Component CopyFor(GameObject owner)
         {
