@@ -405,34 +405,17 @@ print Rock.Animator
         Assert.Contains("destroyed=True", P(output, "Rock.Animator"));
     }
 
+    // An owner (a gem or comet) at a place, with its trail as a child at the same place.
+    static string WithTrail(string owner, string ownerType, string trail, string trailType, string at) =>
+        $"new {owner} {ownerType} Rigidbody2D Animator AudioSource PolygonCollider2D\nset {owner}.Transform.position {at}\n" +
+        $"new {trail} {trailType} ParticleSystem\nset {trail}.Transform.position {at}\nset {trail}.Transform.parent @{owner}\n";
+
     [Fact]
     public void EachTrailFollowsItsOwnGemOrCometAndGoesWithIt()
     {
-        string output = Play(@"
-new GemA Gem Rigidbody2D Animator PolygonCollider2D
-new TrailA GemParticle ParticleSystem
-set TrailA.Transform.parent @GemA
-new GemB Gem Rigidbody2D Animator PolygonCollider2D
-set GemB.Transform.position 10 3 0
-new TrailB GemParticle ParticleSystem
-set TrailB.Transform.position 10 3 0
-set TrailB.Transform.parent @GemB
-new CometA Comet Rigidbody2D Animator AudioSource PolygonCollider2D
-new SparksA CometParticle
-set SparksA.Transform.parent @CometA
-new CometB Comet Rigidbody2D Animator AudioSource PolygonCollider2D
-set CometB.Transform.position 10 8 0
-new SparksB CometParticle
-set SparksB.Transform.position 10 8 0
-set SparksB.Transform.parent @CometB
-new OreA EtheriumComet Rigidbody2D Animator AudioSource PolygonCollider2D
-new GlowA EtheriumParticles
-set GlowA.Transform.parent @OreA
-new OreB EtheriumComet Rigidbody2D Animator AudioSource PolygonCollider2D
-set OreB.Transform.position 10 4 0
-new GlowB EtheriumParticles
-set GlowB.Transform.position 10 4 0
-set GlowB.Transform.parent @OreB
+        string output = Play(WithTrail("GemA", "Gem", "TrailA", "GemParticle", "0 0 0") + WithTrail("GemB", "Gem", "TrailB", "GemParticle", "10 3 0") +
+            WithTrail("CometA", "Comet", "SparksA", "CometParticle", "0 0 0") + WithTrail("CometB", "Comet", "SparksB", "CometParticle", "10 8 0") +
+            WithTrail("OreA", "EtheriumComet", "GlowA", "EtheriumParticles", "0 0 0") + WithTrail("OreB", "EtheriumComet", "GlowB", "EtheriumParticles", "10 4 0") + @"
 run 1
 print GemB.Transform.position
 print TrailB.Transform.position
