@@ -1954,13 +1954,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     costumeBuyParameter = 1;
                 }
                 GameControl.control.mission_01_Reward = 1000;
+                persistant_M1 = true;
             }
             else if (GameControl.control.TotalCostumes >= 8)
             {
                 GameControl.control.mission_01 = false;
                 MissionGenerator();
             }
-            persistant_M1 = true;
         }
         if (missionSelector_02 > 28 && missionSelector_02 <= 29)
         {
@@ -1979,13 +1979,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     costumeBuyParameter = 1;
                 }
                 GameControl.control.mission_02_Reward = 1000;
+                persistant_M2 = true;
             }
             else if (GameControl.control.TotalCostumes >= 8)
             {
                 GameControl.control.mission_02 = false;
                 MissionGenerator();
             }
-            persistant_M2 = true;
         }
         if (missionSelector_03 > 28 && missionSelector_03 <= 29)
         {
@@ -2004,13 +2004,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     costumeBuyParameter = 1;
                 }
                 GameControl.control.mission_03_Reward = 1000;
+                persistant_M3 = true;
             }
             else if (GameControl.control.TotalCostumes >= 8)
             {
                 GameControl.control.mission_03 = false;
                 MissionGenerator();
             }
-            persistant_M3 = true;
         }
 
         if (missionSelector_01 > 29 && missionSelector_01 <= 30)
@@ -2030,13 +2030,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     swordBuyParameter = 1;
                 }
                 GameControl.control.mission_01_Reward = 750;
+                persistant_M1 = true;
             }
             else if (GameControl.control.TotalSwords >= 11)
             {
                 GameControl.control.mission_01 = false;
                 MissionGenerator();
             }
-            persistant_M1 = true;
         }
         if (missionSelector_02 > 29 && missionSelector_02 <= 30)
         {
@@ -2055,13 +2055,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     swordBuyParameter = 1;
                 }
                 GameControl.control.mission_02_Reward = 750;
+                persistant_M2 = true;
             }
             else if (GameControl.control.TotalSwords >= 11)
             {
                 GameControl.control.mission_02 = false;
                 MissionGenerator();
             }
-            persistant_M2 = true;
         }
         if (missionSelector_03 > 29 && missionSelector_03 <= 30)
         {
@@ -2080,13 +2080,13 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
                     swordBuyParameter = 1;
                 }
                 GameControl.control.mission_03_Reward = 750;
+                persistant_M3 = true;
             }
             else if (GameControl.control.TotalSwords >= 11)
             {
                 GameControl.control.mission_03 = false;
                 MissionGenerator();
             }
-            persistant_M3 = true;
         }
 
         if (missionSelector_01 > 30 && missionSelector_01 <= 31)

@@ -45,6 +45,25 @@ print GameControl.control.Tutorial
     }
 
     [Fact]
+    public void ASaveThatCannotBeReadIsWrittenAfreshByThisStart()
+    {
+        string data = Host.NewDataFolder();
+        File.WriteAllText(Path.Combine(data, "playerInfo.dat"), "old");
+        Host.Play(@"
+new GameControl GameControl
+set GameControl.control.Vault 700
+run 1
+", data);
+
+        string output = Host.Play(@"
+new GameControl GameControl
+print GameControl.control.Vault
+", data);
+
+        Assert.Equal("700", Host.Printed(output, "GameControl.control.Vault"));
+    }
+
+    [Fact]
     public void ALaterCopyOfGameControlDestroysItselfAndTheFirstLivesOn()
     {
         string output = Host.Play(@"
