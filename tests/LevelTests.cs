@@ -1,7 +1,7 @@
 using System.Globalization;
 using Xunit;
 
-// Jobs 11-13: the level select, story levels 1-4, the boss levels 5 and 10 and bonus level 1, played
+// The level select, story levels 1-4, the boss levels 5 and 10 and bonus level 1, played
 // from the host on level scenes built like the survival scene.
 public class LevelTests
 {

@@ -1,7 +1,7 @@
 using System.Globalization;
 using Xunit;
 
-// Jobs 8 and 9: the three survival missions (MissionHandler, MissionDisplay, MissionRewards) and the
+// The three survival missions (MissionHandler, MissionDisplay, MissionRewards) and the
 // spec-ops missions bought in the Store (SpecOpsHandler, SpecOpsCheck, MissionOverlay, StatusOverlay),
 // played from the host on Scenes.Survival.
 public class MissionTests

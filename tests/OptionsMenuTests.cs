@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 3: the options screen (job 2) and the menus and scene flow (job 3), played through the host.
+// The options screen and the menus and scene flow, played through the host.
 public class OptionsMenuTests
 {
     const string OptionsScreen = @"

@@ -1,7 +1,7 @@
 using UnityEngine.Purchasing;
 using Xunit;
 
-// Jobs 15 and 16: in-app purchases through the billing stand-in, Facebook through its stand-in.
+// In-app purchases through the billing stand-in, Facebook through its stand-in.
 public class PurchaseFacebookTests
 {
     // An IAP button wired in the Inspector: its fulfilment and failure methods on the Shop object.

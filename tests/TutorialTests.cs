@@ -1,6 +1,6 @@
 using Xunit;
 
-// Job 14: the tutorial, played from the host on a tutorial scene of its own.
+// The tutorial, played from the host on a tutorial scene of its own.
 public class TutorialTests
 {
     // GameControl from the start screen, the tutorial's panels with TutSet, the HUD's player script that
