@@ -42,9 +42,9 @@ public class Dictater_HealthBar : MonoBehaviour {
 		healthTransform.position = new Vector3 (ratio, cachedY);
 
 		if (currentHealth > maxHealth / 2) {
-			visualHealth.color = new Color32 ((byte)MapValues (currentHealth, maxHealth / 2, maxHealth, 255, 0), (byte)(175), 50, (byte)(255));
+			visualHealth.color = new Color32 ((byte)MapValues (currentHealth, maxHealth / 2, maxHealth, 255, 0), 175, 50, 255);
 		} else {
-			visualHealth.color = new Color32 ((byte)(255), (byte)MapValues (currentHealth, 0, maxHealth / 2, 0, 255), 50, (byte)(255));
+			visualHealth.color = new Color32 (255, (byte)MapValues (currentHealth, 0, maxHealth / 2, 0, 255), 50, 255);
 		}
 	}
 

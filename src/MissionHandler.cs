@@ -386,49 +386,49 @@ public class MissionHandler : MonoBehaviour //Show Mission completion, show miss
     {
         if (mission_01_easy == true)
         {
-            GameControl.control.mission_01_Reward = ((float)100);
+            GameControl.control.mission_01_Reward = 100f;
             skipPriceM1 = 50f;
         }
         if (mission_02_easy == true)
         {
-            GameControl.control.mission_02_Reward = ((float)100);
+            GameControl.control.mission_02_Reward = 100f;
             skipPriceM2 = 50f;
         }
         if (mission_03_easy == true)
         {
-            GameControl.control.mission_03_Reward = ((float)100);
+            GameControl.control.mission_03_Reward = 100f;
             skipPriceM3 = 50f;
         }
 
         if (mission_01_medium == true)
         {
-            GameControl.control.mission_01_Reward = ((float)250);
+            GameControl.control.mission_01_Reward = 250f;
             skipPriceM1 = 125f;
         }
         if (mission_02_medium == true)
         {
-            GameControl.control.mission_02_Reward = ((float)250);
+            GameControl.control.mission_02_Reward = 250f;
             skipPriceM2 = 125f;
         }
         if (mission_03_medium == true)
         {
-            GameControl.control.mission_03_Reward = ((float)250);
+            GameControl.control.mission_03_Reward = 250f;
             skipPriceM3 = 125f;
         }
 
         if (mission_01_hard == true)
         {
-            GameControl.control.mission_01_Reward = ((float)500);
+            GameControl.control.mission_01_Reward = 500f;
             skipPriceM1 = 250f;
         }
         if (mission_02_hard == true)
         {
-            GameControl.control.mission_02_Reward = ((float)500);
+            GameControl.control.mission_02_Reward = 500f;
             skipPriceM2 = 250f;
         }
         if (mission_03_hard == true)
         {
-            GameControl.control.mission_03_Reward = ((float)500);
+            GameControl.control.mission_03_Reward = 500f;
             skipPriceM3 = 250f;
         }
         

@@ -48,7 +48,7 @@ public class Ninja_Move : MonoBehaviour {
 					Input.GetTouch (0).position.y);
 				ninjaPos = Camera.main.ScreenToWorldPoint (touchPosition);
 				transform.position = Vector2.Lerp (transform.position, ninjaPos, speed);
-				Vector2 dir = (Vector2)Camera.main.WorldToScreenPoint (transform.position);
+				Vector2 dir = Camera.main.WorldToScreenPoint (transform.position);
 				Vector2 fwd = Input.GetTouch (0).position - dir;
 				float angle = Mathf.Atan2 (fwd.y, fwd.x) * Mathf.Rad2Deg;
 				float clampedAngle = Mathf.Clamp (angle, -20, 20);
