@@ -55,8 +55,8 @@ public class BoosterEquip : MonoBehaviour
 
 	//Methods-------------------------------------
 
-	public void SelectBooster (int name) {
-		SelectedBooster = name;
+	public void SelectBooster (int boosterNumber) {
+		SelectedBooster = boosterNumber;
 		BoosterText ();
 	}
 

@@ -235,9 +235,9 @@ public class MedalsSelector : MonoBehaviour {
     /// Entry point for picking a medal. It takes the medal number, not a name, and redraws the
     /// matching panel at once; see MedalSelector for the ranges.
     /// </summary>
-    public void MedalSelectorUpdate(int name)
+    public void MedalSelectorUpdate(int medalNumber)
     {
-        MedalSelector = name;
+        MedalSelector = medalNumber;
         // The assignment must come first, because MedalTextUpdater takes no argument and reads
         // MedalSelector; calling it before storing would redraw the previously picked medal
         // instead.

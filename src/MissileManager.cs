@@ -110,8 +110,8 @@ public class MissileManager : MonoBehaviour {
 
 	}
 
-	public void MissileSetting(int name){
-	GameControl.control.CurrentMissile = name;}
+	public void MissileSetting(int missileNumber){
+	GameControl.control.CurrentMissile = missileNumber;}
 
 	void killPlayer(){
 		anim.SetBool("detonated", true);

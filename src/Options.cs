@@ -31,9 +31,9 @@ public class Options : MonoBehaviour {
 
 
 
-    public void SelectTrack (int name)
+    public void SelectTrack (int trackNumber)
     {
-            SelectedTrack = name;
+            SelectedTrack = trackNumber;
             trackButton();
     }
 

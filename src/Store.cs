@@ -297,9 +297,9 @@ public class Store : MonoBehaviour
 		
 	}
 	
-	public void SelectMissile(int name)
+	public void SelectMissile(int missileNumber)
 	{
-		SelectedMissile = name;
+		SelectedMissile = missileNumber;
 		MissileText();
 	}
 	
@@ -781,9 +781,9 @@ public class Store : MonoBehaviour
 
 	}
 	
-	public void SelectBooster(int name)
+	public void SelectBooster(int boosterNumber)
 	{
-		SelectedBooster = name;
+		SelectedBooster = boosterNumber;
 		BoosterText();
 	}
 	

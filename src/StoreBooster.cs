@@ -65,10 +65,10 @@ public class StoreBooster : MonoBehaviour {
 
 	}
 
-    public void SelectBooster(int name)
+    public void SelectBooster(int boosterNumber)
     {
 
-        SelectedBooster = name;
+        SelectedBooster = boosterNumber;
 
         //Update based on position
         BoosterText();

@@ -187,9 +187,9 @@ public class StoreCostume_02 : MonoBehaviour {
 
 
 	//this function allows us to select a costume from an int we pass it as an argument
-	public void SelectCostume(int numCost)
+	public void SelectCostume(int costumeNumber)
 	{
-		SelectedCostume = numCost; //make that the selection
+		SelectedCostume = costumeNumber; //make that the selection
 		CostumeVisuals(); //update images
 		costumePricer(); //price it right
 		AudioSource audio = GetComponent<AudioSource>();

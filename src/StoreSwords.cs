@@ -200,9 +200,9 @@ public class StoreSwords : MonoBehaviour
 
     }
 
-    public void SelectSword(int name)
+    public void SelectSword(int swordNumber)
     {
-        SelectedSword = name;
+        SelectedSword = swordNumber;
         SwordText(); 
     }
 
