@@ -191,7 +191,7 @@ public class FBScript : MonoBehaviour {
 
 		string make = resultName.ResultDictionary ["first_name"].ToString (); //just show their first name
 
-		UserIDText.text = string.Empty + make; //variable is a string, so you have to add a string to it to convert
+		UserIDText.text = "" + make; //variable is a string, so you have to add a string to it to convert
 
 	}
 
@@ -309,7 +309,7 @@ public class FBScript : MonoBehaviour {
 			//UPDATE DISPLAY WITH ACTUAL DATA--------------------------------
 			displayName.text = userID["name"].ToString();
 			displayScore.text = scoreEntryDic["score"].ToString();
-			displayRank.text = string.Empty + RankInt;
+			displayRank.text = "" + RankInt;
 			displayButton.enabled = true; //allow invitable button to be pushed
 
 			//RANK AND FRAME-----------------------------------------
@@ -369,7 +369,7 @@ public class FBScript : MonoBehaviour {
 			//UPDATE DISPLAY WITH ACTUAL DATA--------------------------------
 			displayName.text = userID["name"].ToString();
 			displayScore.text = string.Empty;
-			displayRank.text = string.Empty + RankInt;
+			displayRank.text = "" + RankInt;
 			displayButton.enabled = true;
 			
 			//RANK AND FRAME-----------------------------------------

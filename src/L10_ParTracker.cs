@@ -34,6 +34,6 @@ public class L10_ParTracker : MonoBehaviour
     // Update is called once per frame
     void Update ()
     {
-        parTracker.text = string.Empty + StarControl.starController.parameter2Tracker;
+        parTracker.text = "" + StarControl.starController.parameter2Tracker;
     }
 }

@@ -37,7 +37,7 @@ public class L1_ParTracker : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        par1Tracker.text = string.Empty + StarControl.starController.parameter1Tracker;
-        par2Tracker.text = string.Empty + StarControl.starController.parameter2Tracker;
+        par1Tracker.text = "" + StarControl.starController.parameter1Tracker;
+        par2Tracker.text = "" + StarControl.starController.parameter2Tracker;
     }
 }

@@ -46,7 +46,7 @@ public class L3_ParTracker : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        par1Tracker.text = string.Empty + StarControl.starController.parameter1Tracker;
-        par2Tracker.text = string.Empty + StarControl.starController.parameter2Tracker;
+        par1Tracker.text = "" + StarControl.starController.parameter1Tracker;
+        par2Tracker.text = "" + StarControl.starController.parameter2Tracker;
     }
 }

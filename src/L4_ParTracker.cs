@@ -56,10 +56,10 @@ public class L4_ParTracker : MonoBehaviour
     {
         //Update displayed parameters at runtime
         //Controls star parameters at pause screen
-        par1Tracker.text = string.Empty + StarControl.starController.parameter1Tracker;
+        par1Tracker.text = "" + StarControl.starController.parameter1Tracker;
 
         //Rounds score to whole value and updates parameter 2 tracker
         StarControl.starController.parameter2Tracker = Mathf.Round(GameControl.control.Score);
-        par2Tracker.text = string.Empty + StarControl.starController.parameter2Tracker;
+        par2Tracker.text = "" + StarControl.starController.parameter2Tracker;
     }
 }

@@ -84,12 +84,12 @@ public class MissionDisplay : MonoBehaviour {
 		// Prices are written only in survival; in any other mode the method returns without
 		// touching the labels.
 		if (GameControl.control.inSurvival) {
-			// Prepending string.Empty turns the price into its default string form through
+			// Prepending an empty string turns the price into its default string form through
 			// concatenation, so a price of 150 shows as 150 with no currency sign, grouping or
 			// padding added.
-			skipPriceM1.text = string.Empty + MissionHandler.controller.skipPriceM1;
-			skipPriceM2.text = string.Empty + MissionHandler.controller.skipPriceM2;
-			skipPriceM3.text = string.Empty + MissionHandler.controller.skipPriceM3;
+			skipPriceM1.text = "" + MissionHandler.controller.skipPriceM1;
+			skipPriceM2.text = "" + MissionHandler.controller.skipPriceM2;
+			skipPriceM3.text = "" + MissionHandler.controller.skipPriceM3;
 		}
 	}
 
@@ -109,10 +109,10 @@ public class MissionDisplay : MonoBehaviour {
 			// number, so 1234.6 shows as 1235 and 1234.4 as 1234, while a value exactly halfway,
 			// such as 1234.5, goes to the even neighbour, 1234. The result is still a float, but a
 			// whole float prints without decimals.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
 			// The target is shown as stored, not rounded, so whatever default string form
 			// pointParameter_01M1 has is what the label shows.
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			// This check must follow the numeric write: setting DONE afterwards replaces the
 			// number, whereas the reverse order would let the number hide the finished state. The
 			// same order is kept in every group below.
@@ -148,8 +148,8 @@ public class MissionDisplay : MonoBehaviour {
 		// same kind.
 		if (MissionSelector.controller.missionSelector_02 > 0 && MissionSelector.controller.missionSelector_02 <= 1) {
 			// Rounded exactly as in slot one; pointTrackerM2 of 980.2 shows as 980.
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -170,8 +170,8 @@ public class MissionDisplay : MonoBehaviour {
 		// and two within this kind, when all three are rewarded and unannounced it is slot three's
 		// sentence that remains, unless a later kind overwrites it.
 		if (MissionSelector.controller.missionSelector_03 > 0 && MissionSelector.controller.missionSelector_03 <= 1) {
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -192,8 +192,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind two reads the very same point tracker and target as kind one; only the sentence
 			// changes, so whether boosters were used affects the wording here and not the numbers
 			// shown. A slot that moves from kind one to kind two keeps showing the same progress.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -214,8 +214,8 @@ public class MissionDisplay : MonoBehaviour {
 		// Slot two uses pointTrackerM2 and pointParameter_01M2, rounded and replaced by DONE just
 		// as in kind one.
 		if (MissionSelector.controller.missionSelector_02 > 1 && MissionSelector.controller.missionSelector_02 <= 2) {
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -232,8 +232,8 @@ public class MissionDisplay : MonoBehaviour {
 		// Slot three for kind two, with the M3 point fields; its announcement write is the last
 		// one for this kind.
 		if (MissionSelector.controller.missionSelector_03 > 1 && MissionSelector.controller.missionSelector_03 <= 2) {
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -254,8 +254,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind three again shows pointTrackerM1 against pointParameter_01M1. The sentence
 			// speaks of a total, but how the tracker accumulates is decided by MissionHandler, not
 			// here; a tracker of 2049.7 against a target of 5000 shows 2050 and 5000.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -273,8 +273,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot two, total-points wording, with its own M2 point fields and reward flag.
 		if (MissionSelector.controller.missionSelector_02 > 2 && MissionSelector.controller.missionSelector_02 <= 3) {
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -290,8 +290,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot three, total-points wording, with the M3 point fields.
 		if (MissionSelector.controller.missionSelector_03 > 2 && MissionSelector.controller.missionSelector_03 <= 3) {
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -313,8 +313,8 @@ public class MissionDisplay : MonoBehaviour {
 			// pointParameter_01M1. Coin collection itself is not read here, so the row shows only
 			// point progress; whether the no-coin condition still holds is reflected only once
 			// MissionHandler sets the reward flag.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -333,8 +333,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot two, no-coins wording, with its M2 point fields.
 		if (MissionSelector.controller.missionSelector_02 > 3 && MissionSelector.controller.missionSelector_02 <= 4) {
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -351,8 +351,8 @@ public class MissionDisplay : MonoBehaviour {
 		 
 		// Slot three, no-coins wording, with its M3 point fields.
 		if (MissionSelector.controller.missionSelector_03 > 3 && MissionSelector.controller.missionSelector_03 <= 4) {
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -373,8 +373,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind five uses the same point fields with asteroid-slashing wording. Kinds one to
 			// six differ only in sentence text, so any change to how points are displayed has to
 			// be repeated in each of those eighteen groups.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -390,8 +390,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot two, asteroid-slashing wording, with its M2 point fields.
 		if (MissionSelector.controller.missionSelector_02 > 4 && MissionSelector.controller.missionSelector_02 <= 5) {
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -407,8 +407,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot three, asteroid-slashing wording, with its M3 point fields.
 		if (MissionSelector.controller.missionSelector_03 > 4 && MissionSelector.controller.missionSelector_03 <= 5) {
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -428,8 +428,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 5 && MissionSelector.controller.missionSelector_01 <= 6) {
 			// Kind six, comet wording, closes the run of point-based kinds that share the rounded
 			// point tracker; the next kind is the first to show an unrounded count.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -445,8 +445,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot two, comet wording, with its M2 point fields.
 		if (MissionSelector.controller.missionSelector_02 > 5 && MissionSelector.controller.missionSelector_02 <= 6) {
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -462,8 +462,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot three, comet wording, with its M3 point fields.
 		if (MissionSelector.controller.missionSelector_03 > 5 && MissionSelector.controller.missionSelector_03 <= 6) {
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -485,8 +485,8 @@ public class MissionDisplay : MonoBehaviour {
 			// the tracker's own string form is shown. With asteroidCountTrackerM1 at 37 and
 			// asteroidCountParameterM1 at 50, the labels read 37 and 50 and the sentence reads
 			// Destroy 50 asteroids in one run.
-			progress01.text = string.Empty + MissionHandler.controller.asteroidCountTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.asteroidCountParameterM1;
+			progress01.text = "" + MissionHandler.controller.asteroidCountTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.asteroidCountParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -502,8 +502,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot two reads asteroidCountTrackerM2 and asteroidCountParameterM2, kept per slot.
 		if (MissionSelector.controller.missionSelector_02 > 6 && MissionSelector.controller.missionSelector_02 <= 7) {
-			progress02.text = string.Empty + MissionHandler.controller.asteroidCountTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.asteroidCountParameterM2;
+			progress02.text = "" + MissionHandler.controller.asteroidCountTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.asteroidCountParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -519,8 +519,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot three reads the M3 asteroid count fields.
 		if (MissionSelector.controller.missionSelector_03 > 6 && MissionSelector.controller.missionSelector_03 <= 7) {
-			progress03.text = string.Empty + MissionHandler.controller.asteroidCountTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.asteroidCountParameterM3;
+			progress03.text = "" + MissionHandler.controller.asteroidCountTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.asteroidCountParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -543,8 +543,8 @@ public class MissionDisplay : MonoBehaviour {
 			// are both true the small-asteroid fields win; if none is true, slot one's labels are
 			// not written at all in this call, even though the selector matched.
 			if(MissionHandler.controller.mission_01_easy){
-				progress01.text = string.Empty + MissionHandler.controller.asteroidSmallTrackerM1;
-				parameter01.text = string.Empty + MissionHandler.controller.asteroidSmallParameterM1;
+				progress01.text = "" + MissionHandler.controller.asteroidSmallTrackerM1;
+				parameter01.text = "" + MissionHandler.controller.asteroidSmallParameterM1;
 				if (MissionHandler.controller.MissionRewardM1) {
 					progress01.text = "DONE";
 				}
@@ -560,8 +560,8 @@ public class MissionDisplay : MonoBehaviour {
 					}
 				}
 			}else if (MissionHandler.controller.mission_01_medium) {
-				progress01.text = string.Empty + MissionHandler.controller.asteroidMedTrackerM1;
-				parameter01.text = string.Empty + MissionHandler.controller.asteroidMedParameterM1;
+				progress01.text = "" + MissionHandler.controller.asteroidMedTrackerM1;
+				parameter01.text = "" + MissionHandler.controller.asteroidMedParameterM1;
 				if (MissionHandler.controller.MissionRewardM1) {
 					progress01.text = "DONE";
 				}
@@ -575,8 +575,8 @@ public class MissionDisplay : MonoBehaviour {
 					}
 				}
 			}else if (MissionHandler.controller.mission_01_hard) {
-				progress01.text = string.Empty + MissionHandler.controller.asteroidLargeTrackerM1;
-				parameter01.text = string.Empty + MissionHandler.controller.asteroidLargeParameterM1;
+				progress01.text = "" + MissionHandler.controller.asteroidLargeTrackerM1;
+				parameter01.text = "" + MissionHandler.controller.asteroidLargeParameterM1;
 				if (MissionHandler.controller.MissionRewardM1) {
 					progress01.text = "DONE";
 				}
@@ -595,8 +595,8 @@ public class MissionDisplay : MonoBehaviour {
 		// eight can show different sizes at once.
 		if (MissionSelector.controller.missionSelector_02 > 7 && MissionSelector.controller.missionSelector_02 <= 8) {
 			if(MissionHandler.controller.mission_02_easy){
-				progress02.text = string.Empty + MissionHandler.controller.asteroidSmallTrackerM2;
-				parameter02.text = string.Empty + MissionHandler.controller.asteroidSmallParameterM2;
+				progress02.text = "" + MissionHandler.controller.asteroidSmallTrackerM2;
+				parameter02.text = "" + MissionHandler.controller.asteroidSmallParameterM2;
 				if (MissionHandler.controller.MissionRewardM2) {
 					progress02.text = "DONE";
 				}
@@ -610,8 +610,8 @@ public class MissionDisplay : MonoBehaviour {
 					}
 				}
 			}else if (MissionHandler.controller.mission_02_medium) {
-				progress02.text = string.Empty + MissionHandler.controller.asteroidMedTrackerM2;
-				parameter02.text = string.Empty + MissionHandler.controller.asteroidMedParameterM2;
+				progress02.text = "" + MissionHandler.controller.asteroidMedTrackerM2;
+				parameter02.text = "" + MissionHandler.controller.asteroidMedParameterM2;
 				if (MissionHandler.controller.MissionRewardM2) {
 					progress02.text = "DONE";
 				}
@@ -625,8 +625,8 @@ public class MissionDisplay : MonoBehaviour {
 					}
 				}
 			}else if (MissionHandler.controller.mission_02_hard) {
-				progress02.text = string.Empty + MissionHandler.controller.asteroidLargeTrackerM2;
-				parameter02.text = string.Empty + MissionHandler.controller.asteroidLargeParameterM2;
+				progress02.text = "" + MissionHandler.controller.asteroidLargeTrackerM2;
+				parameter02.text = "" + MissionHandler.controller.asteroidLargeParameterM2;
 				if (MissionHandler.controller.MissionRewardM2) {
 					progress02.text = "DONE";
 				}
@@ -645,8 +645,8 @@ public class MissionDisplay : MonoBehaviour {
 		// order; with no flag set, it writes nothing.
 		if (MissionSelector.controller.missionSelector_03 > 7 && MissionSelector.controller.missionSelector_03 <= 8) {
 			if(MissionHandler.controller.mission_03_easy){
-				progress03.text = string.Empty + MissionHandler.controller.asteroidSmallTrackerM3;
-				parameter03.text = string.Empty + MissionHandler.controller.asteroidSmallParameterM3;
+				progress03.text = "" + MissionHandler.controller.asteroidSmallTrackerM3;
+				parameter03.text = "" + MissionHandler.controller.asteroidSmallParameterM3;
 				if (MissionHandler.controller.MissionRewardM3) {
 					progress03.text = "DONE";
 				}
@@ -660,8 +660,8 @@ public class MissionDisplay : MonoBehaviour {
 					}
 				}
 			}else if (MissionHandler.controller.mission_03_medium) {
-				progress03.text = string.Empty + MissionHandler.controller.asteroidMedTrackerM3;
-				parameter03.text = string.Empty + MissionHandler.controller.asteroidMedParameterM3;
+				progress03.text = "" + MissionHandler.controller.asteroidMedTrackerM3;
+				parameter03.text = "" + MissionHandler.controller.asteroidMedParameterM3;
 				if (MissionHandler.controller.MissionRewardM3) {
 					progress03.text = "DONE";
 				}
@@ -675,8 +675,8 @@ public class MissionDisplay : MonoBehaviour {
 					}
 				}
 			}else if (MissionHandler.controller.mission_03_hard) {
-				progress03.text = string.Empty + MissionHandler.controller.asteroidLargeTrackerM3;
-				parameter03.text = string.Empty + MissionHandler.controller.asteroidLargeParameterM3;
+				progress03.text = "" + MissionHandler.controller.asteroidLargeTrackerM3;
+				parameter03.text = "" + MissionHandler.controller.asteroidLargeParameterM3;
 				if (MissionHandler.controller.MissionRewardM3) {
 					progress03.text = "DONE";
 				}
@@ -698,8 +698,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind nine reuses the asteroid count fields of kind seven with total wording, so a
 			// slot that moves between these two kinds keeps showing the same numbers until
 			// MissionHandler changes them.
-			progress01.text = string.Empty + MissionHandler.controller.asteroidCountTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.asteroidCountParameterM1;
+			progress01.text = "" + MissionHandler.controller.asteroidCountTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.asteroidCountParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -715,8 +715,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot two reads its M2 asteroid count fields, as in kind seven.
 		if (MissionSelector.controller.missionSelector_02 > 8 && MissionSelector.controller.missionSelector_02 <= 9) {
-			progress02.text = string.Empty + MissionHandler.controller.asteroidCountTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.asteroidCountParameterM2;
+			progress02.text = "" + MissionHandler.controller.asteroidCountTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.asteroidCountParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -732,8 +732,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot three reads its M3 asteroid count fields.
 		if (MissionSelector.controller.missionSelector_03 > 8 && MissionSelector.controller.missionSelector_03 <= 9) {
-			progress03.text = string.Empty + MissionHandler.controller.asteroidCountTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.asteroidCountParameterM3;
+			progress03.text = "" + MissionHandler.controller.asteroidCountTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.asteroidCountParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -754,8 +754,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind ten shows hit counts per slot through hitTrackerM1 and hitParameterM1,
 			// unrounded; 2 hits against a target of 3 reads 2 and 3 until the reward flag turns
 			// the progress into DONE.
-			progress01.text = string.Empty + MissionHandler.controller.hitTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.hitParameterM1;
+			progress01.text = "" + MissionHandler.controller.hitTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.hitParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -771,8 +771,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot two uses hitTrackerM2 and hitParameterM2.
 		if (MissionSelector.controller.missionSelector_02 > 9 && MissionSelector.controller.missionSelector_02 <= 10) {
-			progress02.text = string.Empty + MissionHandler.controller.hitTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.hitParameterM2;
+			progress02.text = "" + MissionHandler.controller.hitTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.hitParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -788,8 +788,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot three uses hitTrackerM3 and hitParameterM3.
 		if (MissionSelector.controller.missionSelector_03 > 9 && MissionSelector.controller.missionSelector_03 <= 10) {
-			progress03.text = string.Empty + MissionHandler.controller.hitTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.hitParameterM3;
+			progress03.text = "" + MissionHandler.controller.hitTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.hitParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -809,8 +809,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 10 && MissionSelector.controller.missionSelector_01 <= 11) {
 			// Kind eleven uses the same hit fields as kind ten, differing only in the closing word
 			// total.
-			progress01.text = string.Empty + MissionHandler.controller.hitTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.hitParameterM1;
+			progress01.text = "" + MissionHandler.controller.hitTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.hitParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -826,8 +826,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot two, total-hits wording, M2 hit fields.
 		if (MissionSelector.controller.missionSelector_02 > 10 && MissionSelector.controller.missionSelector_02 <= 11) {
-			progress02.text = string.Empty + MissionHandler.controller.hitTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.hitParameterM2;
+			progress02.text = "" + MissionHandler.controller.hitTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.hitParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -843,8 +843,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		// Slot three, total-hits wording, M3 hit fields.
 		if (MissionSelector.controller.missionSelector_03 > 10 && MissionSelector.controller.missionSelector_03 <= 11) {
-			progress03.text = string.Empty + MissionHandler.controller.hitTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.hitParameterM3;
+			progress03.text = "" + MissionHandler.controller.hitTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.hitParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -866,8 +866,8 @@ public class MissionDisplay : MonoBehaviour {
 			// suffix, so if two slots both hold this kind they show identical progress and target.
 			// Only the reward and played flags stay per slot, so one slot can read DONE while the
 			// other still shows a number.
-			progress01.text = string.Empty + MissionHandler.controller.gamesPlayedTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.gamesPlayedParameter;
+			progress01.text = "" + MissionHandler.controller.gamesPlayedTracker;
+			parameter01.text = "" + MissionHandler.controller.gamesPlayedParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -885,8 +885,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_02 > 11 && MissionSelector.controller.missionSelector_02 <= 12) {
 			// Slot two reads the same shared games-played fields as slot one; only its DONE check
 			// uses MissionRewardM2.
-			progress02.text = string.Empty + MissionHandler.controller.gamesPlayedTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.gamesPlayedParameter;
+			progress02.text = "" + MissionHandler.controller.gamesPlayedTracker;
+			parameter02.text = "" + MissionHandler.controller.gamesPlayedParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -903,8 +903,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_03 > 11 && MissionSelector.controller.missionSelector_03 <= 12) {
 			// Slot three also reads the shared games-played fields, checked against
 			// MissionRewardM3.
-			progress03.text = string.Empty + MissionHandler.controller.gamesPlayedTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.gamesPlayedParameter;
+			progress03.text = "" + MissionHandler.controller.gamesPlayedTracker;
+			parameter03.text = "" + MissionHandler.controller.gamesPlayedParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -925,8 +925,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Shield boosters use shared, unsuffixed fields as well. With shieldBoosterTracker at
 			// 4 and shieldBoosterParameter at 10, every slot on this kind shows 4 and 10 and the
 			// sentence Collect 10 shield boosters.
-			progress01.text = string.Empty + MissionHandler.controller.shieldBoosterTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.shieldBoosterParameter;
+			progress01.text = "" + MissionHandler.controller.shieldBoosterTracker;
+			parameter01.text = "" + MissionHandler.controller.shieldBoosterParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -942,8 +942,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 12 && MissionSelector.controller.missionSelector_02 <= 13) {
 			// Same shared shield fields; slot two differs only in its reward and played flags.
-			progress02.text = string.Empty + MissionHandler.controller.shieldBoosterTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.shieldBoosterParameter;
+			progress02.text = "" + MissionHandler.controller.shieldBoosterTracker;
+			parameter02.text = "" + MissionHandler.controller.shieldBoosterParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -959,8 +959,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 12 && MissionSelector.controller.missionSelector_03 <= 13) {
 			// Same shared shield fields for slot three.
-			progress03.text = string.Empty + MissionHandler.controller.shieldBoosterTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.shieldBoosterParameter;
+			progress03.text = "" + MissionHandler.controller.shieldBoosterTracker;
+			parameter03.text = "" + MissionHandler.controller.shieldBoosterParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -980,8 +980,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 13 && MissionSelector.controller.missionSelector_01 <= 14) {
 			// Attack boosters follow the shield pattern with attackBoosterTracker and
 			// attackBoosterParameter, shared across slots.
-			progress01.text = string.Empty + MissionHandler.controller.attackBoosterTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.attackBoosterParameter;
+			progress01.text = "" + MissionHandler.controller.attackBoosterTracker;
+			parameter01.text = "" + MissionHandler.controller.attackBoosterParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -997,8 +997,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 13 && MissionSelector.controller.missionSelector_02 <= 14) {
 			// Slot two shows the shared attack-booster counts.
-			progress02.text = string.Empty + MissionHandler.controller.attackBoosterTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.attackBoosterParameter;
+			progress02.text = "" + MissionHandler.controller.attackBoosterTracker;
+			parameter02.text = "" + MissionHandler.controller.attackBoosterParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1014,8 +1014,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 13 && MissionSelector.controller.missionSelector_03 <= 14) {
 			// Slot three shows the shared attack-booster counts.
-			progress03.text = string.Empty + MissionHandler.controller.attackBoosterTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.attackBoosterParameter;
+			progress03.text = "" + MissionHandler.controller.attackBoosterTracker;
+			parameter03.text = "" + MissionHandler.controller.attackBoosterParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1036,8 +1036,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Max-attack progress is also shared between slots; the sentence counts times, taken
 			// straight from maxAttackParameter, so a parameter of 3 reads Reach max attack 3
 			// times.
-			progress01.text = string.Empty + MissionHandler.controller.maxAttackTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.maxAttackParameter;
+			progress01.text = "" + MissionHandler.controller.maxAttackTracker;
+			parameter01.text = "" + MissionHandler.controller.maxAttackParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1053,8 +1053,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 14 && MissionSelector.controller.missionSelector_02 <= 15) {
 			// Slot two shows the shared max-attack counts.
-			progress02.text = string.Empty + MissionHandler.controller.maxAttackTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.maxAttackParameter;
+			progress02.text = "" + MissionHandler.controller.maxAttackTracker;
+			parameter02.text = "" + MissionHandler.controller.maxAttackParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1070,8 +1070,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 14 && MissionSelector.controller.missionSelector_03 <= 15) {
 			// Slot three shows the shared max-attack counts.
-			progress03.text = string.Empty + MissionHandler.controller.maxAttackTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.maxAttackParameter;
+			progress03.text = "" + MissionHandler.controller.maxAttackTracker;
+			parameter03.text = "" + MissionHandler.controller.maxAttackParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1091,8 +1091,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 15 && MissionSelector.controller.missionSelector_01 <= 16) {
 			// Kind sixteen returns to per-slot fields: diamondTrackerM1 and diamondParameterM1
 			// belong to slot one alone, shown unrounded.
-			progress01.text = string.Empty + MissionHandler.controller.diamondTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.diamondParameterM1;
+			progress01.text = "" + MissionHandler.controller.diamondTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.diamondParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1108,8 +1108,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 15 && MissionSelector.controller.missionSelector_02 <= 16) {
 			// Slot two uses its own diamond fields, diamondTrackerM2 and diamondParameterM2.
-			progress02.text = string.Empty + MissionHandler.controller.diamondTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.diamondParameterM2;
+			progress02.text = "" + MissionHandler.controller.diamondTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.diamondParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1125,8 +1125,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 15 && MissionSelector.controller.missionSelector_03 <= 16) {
 			// Slot three uses its own diamond fields.
-			progress03.text = string.Empty + MissionHandler.controller.diamondTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.diamondParameterM3;
+			progress03.text = "" + MissionHandler.controller.diamondTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.diamondParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1146,8 +1146,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 16 && MissionSelector.controller.missionSelector_01 <= 17) {
 			// Kind seventeen shows the same diamond fields as kind sixteen; only the total wording
 			// differs.
-			progress01.text = string.Empty + MissionHandler.controller.diamondTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.diamondParameterM1;
+			progress01.text = "" + MissionHandler.controller.diamondTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.diamondParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1163,8 +1163,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 16 && MissionSelector.controller.missionSelector_02 <= 17) {
 			// Slot two, total diamonds, M2 fields.
-			progress02.text = string.Empty + MissionHandler.controller.diamondTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.diamondParameterM2;
+			progress02.text = "" + MissionHandler.controller.diamondTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.diamondParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1180,8 +1180,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 16 && MissionSelector.controller.missionSelector_03 <= 17) {
 			// Slot three, total diamonds, M3 fields.
-			progress03.text = string.Empty + MissionHandler.controller.diamondTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.diamondParameterM3;
+			progress03.text = "" + MissionHandler.controller.diamondTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.diamondParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1201,8 +1201,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 17 && MissionSelector.controller.missionSelector_01 <= 18) {
 			// Turret progress uses shared turretTracker and turretParameter, so every slot holding
 			// this kind displays the same count and target.
-			progress01.text = string.Empty + MissionHandler.controller.turretTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.turretParameter;
+			progress01.text = "" + MissionHandler.controller.turretTracker;
+			parameter01.text = "" + MissionHandler.controller.turretParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1218,8 +1218,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 17 && MissionSelector.controller.missionSelector_02 <= 18) {
 			// Slot two shows the shared turret counts.
-			progress02.text = string.Empty + MissionHandler.controller.turretTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.turretParameter;
+			progress02.text = "" + MissionHandler.controller.turretTracker;
+			parameter02.text = "" + MissionHandler.controller.turretParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1235,8 +1235,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 17 && MissionSelector.controller.missionSelector_03 <= 18) {
 			// Slot three shows the shared turret counts.
-			progress03.text = string.Empty + MissionHandler.controller.turretTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.turretParameter;
+			progress03.text = "" + MissionHandler.controller.turretTracker;
+			parameter03.text = "" + MissionHandler.controller.turretParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1258,8 +1258,8 @@ public class MissionDisplay : MonoBehaviour {
 			// pointParameter_01M1 while the sentence names both bounds: with bounds 500 and 800
 			// the label reads 500 and the sentence reads End a run between 500 and 800 points.
 			// Progress is the rounded point tracker, as in kinds one to six.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1278,8 +1278,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_02 > 18 && MissionSelector.controller.missionSelector_02 <= 19) {
 			// Slot two shows rounded pointTrackerM2 against only its lower bound
 			// pointParameter_01M2.
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1298,8 +1298,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_03 > 18 && MissionSelector.controller.missionSelector_03 <= 19) {
 			// Slot three shows rounded pointTrackerM3 against its lower bound pointParameter_01M3;
 			// the upper bound appears only in the sentence.
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1320,8 +1320,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind twenty shows point progress against pointParameter_01M1, with the sentence
 			// asking the player to avoid boosters up to that score; booster pickups are not read
 			// here, only the point tracker.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1337,8 +1337,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 19 && MissionSelector.controller.missionSelector_02 <= 20) {
 			// Slot two, no-boosters wording, with rounded M2 point progress.
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1354,8 +1354,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 19 && MissionSelector.controller.missionSelector_03 <= 20) {
 			// Slot three, no-boosters wording, with rounded M3 point progress.
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1375,8 +1375,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 20 && MissionSelector.controller.missionSelector_01 <= 21) {
 			// Kind twenty-one writes a fixed sentence with no number in it, yet still fills the
 			// progress and target labels from the shared specOpsTracker and specOpsParameter.
-			progress01.text = string.Empty + MissionHandler.controller.specOpsTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.specOpsParameter;
+			progress01.text = "" + MissionHandler.controller.specOpsTracker;
+			parameter01.text = "" + MissionHandler.controller.specOpsParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1394,8 +1394,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 20 && MissionSelector.controller.missionSelector_02 <= 21) {
 			// Slot two shows the shared spec ops counts.
-			progress02.text = string.Empty + MissionHandler.controller.specOpsTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.specOpsParameter;
+			progress02.text = "" + MissionHandler.controller.specOpsTracker;
+			parameter02.text = "" + MissionHandler.controller.specOpsParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1411,8 +1411,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 20 && MissionSelector.controller.missionSelector_03 <= 21) {
 			// Slot three shows the shared spec ops counts.
-			progress03.text = string.Empty + MissionHandler.controller.specOpsTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.specOpsParameter;
+			progress03.text = "" + MissionHandler.controller.specOpsTracker;
+			parameter03.text = "" + MissionHandler.controller.specOpsParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1433,8 +1433,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind twenty-two is the second point-window kind; like kind nineteen, its target
 			// label carries only the lower bound, while the sentence carries both, so bounds of
 			// 1000 and 1500 show a target of 1000.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1451,8 +1451,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_02 > 21 && MissionSelector.controller.missionSelector_02 <= 22) {
 			// Slot two, no-attack window, with the M2 point fields and both M2 bounds in its
 			// sentence.
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1469,8 +1469,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_03 > 21 && MissionSelector.controller.missionSelector_03 <= 22) {
 			// Slot three, no-attack window, with the M3 point fields and both M3 bounds in its
 			// sentence.
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1490,8 +1490,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 22 && MissionSelector.controller.missionSelector_01 <= 23) {
 			// Kind twenty-three uses per-slot shooting-star fields, shown unrounded, with total
 			// wording.
-			progress01.text = string.Empty + MissionHandler.controller.shootingStarHitTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.shootingStarHitParameterM1;
+			progress01.text = "" + MissionHandler.controller.shootingStarHitTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.shootingStarHitParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1507,8 +1507,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 22 && MissionSelector.controller.missionSelector_02 <= 23) {
 			// Slot two uses shootingStarHitTrackerM2 and shootingStarHitParameterM2.
-			progress02.text = string.Empty + MissionHandler.controller.shootingStarHitTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.shootingStarHitParameterM2;
+			progress02.text = "" + MissionHandler.controller.shootingStarHitTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.shootingStarHitParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1524,8 +1524,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 22 && MissionSelector.controller.missionSelector_03 <= 23) {
 			// Slot three uses the M3 shooting-star fields.
-			progress03.text = string.Empty + MissionHandler.controller.shootingStarHitTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.shootingStarHitParameterM3;
+			progress03.text = "" + MissionHandler.controller.shootingStarHitTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.shootingStarHitParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1544,8 +1544,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 23 && MissionSelector.controller.missionSelector_01 <= 24) {
 			// Kind twenty-four shows the same shooting-star fields as kind twenty-three; only the
 			// in-one-run wording differs.
-			progress01.text = string.Empty + MissionHandler.controller.shootingStarHitTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.shootingStarHitParameterM1;
+			progress01.text = "" + MissionHandler.controller.shootingStarHitTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.shootingStarHitParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1561,8 +1561,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 23 && MissionSelector.controller.missionSelector_02 <= 24) {
 			// Slot two, one-run wording, M2 shooting-star fields.
-			progress02.text = string.Empty + MissionHandler.controller.shootingStarHitTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.shootingStarHitParameterM2;
+			progress02.text = "" + MissionHandler.controller.shootingStarHitTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.shootingStarHitParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1578,8 +1578,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 23 && MissionSelector.controller.missionSelector_03 <= 24) {
 			// Slot three, one-run wording, M3 shooting-star fields.
-			progress03.text = string.Empty + MissionHandler.controller.shootingStarHitTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.shootingStarHitParameterM3;
+			progress03.text = "" + MissionHandler.controller.shootingStarHitTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.shootingStarHitParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1600,8 +1600,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind twenty-five uses per-slot coin fields, unrounded. With coinTrackerM1 at 120 and
 			// coinParameterM1 at 300, the labels read 120 and 300 and the sentence reads Finish a
 			// run with at least 300 coins.
-			progress01.text = string.Empty + MissionHandler.controller.coinTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.coinParameterM1;
+			progress01.text = "" + MissionHandler.controller.coinTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.coinParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1617,8 +1617,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 24 && MissionSelector.controller.missionSelector_02 <= 25) {
 			// Slot two uses coinTrackerM2 and coinParameterM2.
-			progress02.text = string.Empty + MissionHandler.controller.coinTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.coinParameterM2;
+			progress02.text = "" + MissionHandler.controller.coinTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.coinParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1634,8 +1634,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 24 && MissionSelector.controller.missionSelector_03 <= 25) {
 			// Slot three uses coinTrackerM3 and coinParameterM3.
-			progress03.text = string.Empty + MissionHandler.controller.coinTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.coinParameterM3;
+			progress03.text = "" + MissionHandler.controller.coinTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.coinParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1655,8 +1655,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 25 && MissionSelector.controller.missionSelector_01 <= 26) {
 			// Kind twenty-six reads the same per-slot coin fields as kind twenty-five, with total
 			// wording.
-			progress01.text = string.Empty + MissionHandler.controller.coinTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.coinParameterM1;
+			progress01.text = "" + MissionHandler.controller.coinTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.coinParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1672,8 +1672,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 25 && MissionSelector.controller.missionSelector_02 <= 26) {
 			// Slot two, total coins, M2 coin fields.
-			progress02.text = string.Empty + MissionHandler.controller.coinTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.coinParameterM2;
+			progress02.text = "" + MissionHandler.controller.coinTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.coinParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1689,8 +1689,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 25 && MissionSelector.controller.missionSelector_03 <= 26) {
 			// Slot three, total coins, M3 coin fields.
-			progress03.text = string.Empty + MissionHandler.controller.coinTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.coinParameterM3;
+			progress03.text = "" + MissionHandler.controller.coinTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.coinParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1710,8 +1710,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 26 && MissionSelector.controller.missionSelector_01 <= 27) {
 			// Revive counts are shared: reviveCountTracker and reviveCountParameter carry no slot
 			// suffix, so every slot on this kind shows the same numbers.
-			progress01.text = string.Empty + MissionHandler.controller.reviveCountTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.reviveCountParameter;
+			progress01.text = "" + MissionHandler.controller.reviveCountTracker;
+			parameter01.text = "" + MissionHandler.controller.reviveCountParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1727,8 +1727,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 26 && MissionSelector.controller.missionSelector_02 <= 27) {
 			// Slot two shows the shared revive counts.
-			progress02.text = string.Empty + MissionHandler.controller.reviveCountTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.reviveCountParameter;
+			progress02.text = "" + MissionHandler.controller.reviveCountTracker;
+			parameter02.text = "" + MissionHandler.controller.reviveCountParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1744,8 +1744,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 26 && MissionSelector.controller.missionSelector_03 <= 27) {
 			// Slot three shows the shared revive counts.
-			progress03.text = string.Empty + MissionHandler.controller.reviveCountTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.reviveCountParameter;
+			progress03.text = "" + MissionHandler.controller.reviveCountTracker;
+			parameter03.text = "" + MissionHandler.controller.reviveCountParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1765,8 +1765,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kinds twenty-eight to thirty are store purchases. Each writes a fixed sentence with
 			// no number, but still fills progress and target from shared tracker and parameter
 			// fields, here missileBuyTracker and missileBuyParameter.
-			progress01.text = string.Empty + MissionHandler.controller.missileBuyTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.missileBuyParameter;
+			progress01.text = "" + MissionHandler.controller.missileBuyTracker;
+			parameter01.text = "" + MissionHandler.controller.missileBuyParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1782,8 +1782,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 27 && MissionSelector.controller.missionSelector_02 <= 28) {
 			// Slot two shows the shared missile purchase counts.
-			progress02.text = string.Empty + MissionHandler.controller.missileBuyTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.missileBuyParameter;
+			progress02.text = "" + MissionHandler.controller.missileBuyTracker;
+			parameter02.text = "" + MissionHandler.controller.missileBuyParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1799,8 +1799,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 27 && MissionSelector.controller.missionSelector_03 <= 28) {
 			// Slot three shows the shared missile purchase counts.
-			progress03.text = string.Empty + MissionHandler.controller.missileBuyTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.missileBuyParameter;
+			progress03.text = "" + MissionHandler.controller.missileBuyTracker;
+			parameter03.text = "" + MissionHandler.controller.missileBuyParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1819,8 +1819,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 28 && MissionSelector.controller.missionSelector_01 <= 29) {
 			// Costume purchases use the shared costumeBuyTracker and costumeBuyParameter with a
 			// fixed sentence.
-			progress01.text = string.Empty + MissionHandler.controller.costumeBuyTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.costumeBuyParameter;
+			progress01.text = "" + MissionHandler.controller.costumeBuyTracker;
+			parameter01.text = "" + MissionHandler.controller.costumeBuyParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1836,8 +1836,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 28 && MissionSelector.controller.missionSelector_02 <= 29) {
 			// Slot two shows the shared costume purchase counts.
-			progress02.text = string.Empty + MissionHandler.controller.costumeBuyTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.costumeBuyParameter;
+			progress02.text = "" + MissionHandler.controller.costumeBuyTracker;
+			parameter02.text = "" + MissionHandler.controller.costumeBuyParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1853,8 +1853,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 28 && MissionSelector.controller.missionSelector_03 <= 29) {
 			// Slot three shows the shared costume purchase counts.
-			progress03.text = string.Empty + MissionHandler.controller.costumeBuyTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.costumeBuyParameter;
+			progress03.text = "" + MissionHandler.controller.costumeBuyTracker;
+			parameter03.text = "" + MissionHandler.controller.costumeBuyParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1874,8 +1874,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 29 && MissionSelector.controller.missionSelector_01 <= 30) {
 			// Sword purchases use the shared swordBuyTracker and swordBuyParameter with a fixed
 			// sentence.
-			progress01.text = string.Empty + MissionHandler.controller.swordBuyTracker;
-			parameter01.text = string.Empty + MissionHandler.controller.swordBuyParameter;
+			progress01.text = "" + MissionHandler.controller.swordBuyTracker;
+			parameter01.text = "" + MissionHandler.controller.swordBuyParameter;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1891,8 +1891,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 29 && MissionSelector.controller.missionSelector_02 <= 30) {
 			// Slot two shows the shared sword purchase counts.
-			progress02.text = string.Empty + MissionHandler.controller.swordBuyTracker;
-			parameter02.text = string.Empty + MissionHandler.controller.swordBuyParameter;
+			progress02.text = "" + MissionHandler.controller.swordBuyTracker;
+			parameter02.text = "" + MissionHandler.controller.swordBuyParameter;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1908,8 +1908,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 29 && MissionSelector.controller.missionSelector_03 <= 30) {
 			// Slot three shows the shared sword purchase counts.
-			progress03.text = string.Empty + MissionHandler.controller.swordBuyTracker;
-			parameter03.text = string.Empty + MissionHandler.controller.swordBuyParameter;
+			progress03.text = "" + MissionHandler.controller.swordBuyTracker;
+			parameter03.text = "" + MissionHandler.controller.swordBuyParameter;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1929,8 +1929,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_01 > 30 && MissionSelector.controller.missionSelector_01 <= 31) {
 			// Kind thirty-one uses per-slot falcon fields with one-run wording; with
 			// falconParameterM1 at 4 the sentence reads Graze (don't hit) 4 Falcons in one run.
-			progress01.text = string.Empty + MissionHandler.controller.falconTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.falconParameterM1;
+			progress01.text = "" + MissionHandler.controller.falconTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.falconParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1946,8 +1946,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 30 && MissionSelector.controller.missionSelector_02 <= 31) {
 			// Slot two uses falconTrackerM2 and falconParameterM2.
-			progress02.text = string.Empty + MissionHandler.controller.falconTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.falconParameterM2;
+			progress02.text = "" + MissionHandler.controller.falconTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.falconParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -1963,8 +1963,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 30 && MissionSelector.controller.missionSelector_03 <= 31) {
 			// Slot three uses the M3 falcon fields.
-			progress03.text = string.Empty + MissionHandler.controller.falconTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.falconParameterM3;
+			progress03.text = "" + MissionHandler.controller.falconTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.falconParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -1982,8 +1982,8 @@ public class MissionDisplay : MonoBehaviour {
 		// Selector values above 31 up to 32 write the same falcon fields as the previous group,
 		// with total wording: MissionHandler keeps this kind's grazes across runs.
 		if (MissionSelector.controller.missionSelector_01 > 31 && MissionSelector.controller.missionSelector_01 <= 32) {
-			progress01.text = string.Empty + MissionHandler.controller.falconTrackerM1;
-			parameter01.text = string.Empty + MissionHandler.controller.falconParameterM1;
+			progress01.text = "" + MissionHandler.controller.falconTrackerM1;
+			parameter01.text = "" + MissionHandler.controller.falconParameterM1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -1999,8 +1999,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_02 > 31 && MissionSelector.controller.missionSelector_02 <= 32) {
 			// Slot two, same falcon total wording with its M2 fields.
-			progress02.text = string.Empty + MissionHandler.controller.falconTrackerM2;
-			parameter02.text = string.Empty + MissionHandler.controller.falconParameterM2;
+			progress02.text = "" + MissionHandler.controller.falconTrackerM2;
+			parameter02.text = "" + MissionHandler.controller.falconParameterM2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -2016,8 +2016,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 31 && MissionSelector.controller.missionSelector_03 <= 32) {
 			// Slot three, same falcon total wording with its M3 fields.
-			progress03.text = string.Empty + MissionHandler.controller.falconTrackerM3;
-			parameter03.text = string.Empty + MissionHandler.controller.falconParameterM3;
+			progress03.text = "" + MissionHandler.controller.falconTrackerM3;
+			parameter03.text = "" + MissionHandler.controller.falconParameterM3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}
@@ -2038,8 +2038,8 @@ public class MissionDisplay : MonoBehaviour {
 			// Kind thirty-three is the last point-window kind and the highest range; a selector
 			// value above 33 matches nothing and keeps that slot's old labels. The target label
 			// again shows only the lower bound.
-			progress01.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM1);
-			parameter01.text = string.Empty + MissionHandler.controller.pointParameter_01M1;
+			progress01.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM1);
+			parameter01.text = "" + MissionHandler.controller.pointParameter_01M1;
 			if (MissionHandler.controller.MissionRewardM1) {
 				progress01.text = "DONE";
 			}
@@ -2056,8 +2056,8 @@ public class MissionDisplay : MonoBehaviour {
 		if (MissionSelector.controller.missionSelector_02 > 32 && MissionSelector.controller.missionSelector_02 <= 33) {
 			// Slot two, hit-and-survive window, with rounded M2 point progress and both M2 bounds
 			// in the sentence.
-			progress02.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM2);
-			parameter02.text = string.Empty + MissionHandler.controller.pointParameter_01M2;
+			progress02.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM2);
+			parameter02.text = "" + MissionHandler.controller.pointParameter_01M2;
 			if (MissionHandler.controller.MissionRewardM2) {
 				progress02.text = "DONE";
 			}
@@ -2073,8 +2073,8 @@ public class MissionDisplay : MonoBehaviour {
 		}
 		if (MissionSelector.controller.missionSelector_03 > 32 && MissionSelector.controller.missionSelector_03 <= 33) {
 			// Slot three, hit-and-survive window, with the M3 point fields.
-			progress03.text = string.Empty + Mathf.Round (MissionHandler.controller.pointTrackerM3);
-			parameter03.text = string.Empty + MissionHandler.controller.pointParameter_01M3;
+			progress03.text = "" + Mathf.Round (MissionHandler.controller.pointTrackerM3);
+			parameter03.text = "" + MissionHandler.controller.pointParameter_01M3;
 			if (MissionHandler.controller.MissionRewardM3) {
 				progress03.text = "DONE";
 			}

@@ -139,7 +139,7 @@ public class ScoreManager : MonoBehaviour
 
 		if (levelActive) 
 		{
-			coinScoreText.text = string.Empty + coinCount;
+			coinScoreText.text = "" + coinCount;
 			GameControl.control.coinValueHolder = coinCount;
 		} 
 		else if (!levelActive && !GameControl.control.coinPhaser) 
@@ -152,11 +152,11 @@ public class ScoreManager : MonoBehaviour
 			coinPhaserText.text = string.Empty;			
 		}
 			
-		coinVaultText.text = string.Empty + GameControl.control.Vault;
+		coinVaultText.text = "" + GameControl.control.Vault;
 
 		highScoreText.text = " " + Mathf.Round (GameControl.control.HighScore);		//Update text to current high score.
 
-		etheriumVaultText.text = string.Empty + GameControl.control.EtheriumVault;
+		etheriumVaultText.text = "" + GameControl.control.EtheriumVault;
 
 	}
 
@@ -195,7 +195,7 @@ public class ScoreManager : MonoBehaviour
 	void CoinTimeRedux()
 	{
 		TimeRemaining -= 1;													//Removes one point from the timeRemaining score.
-		timerText.text = string.Empty + TimeRemaining;								//Update the text of the timer to represent the amount of seconds left in powerup.
+		timerText.text = "" + TimeRemaining;								//Update the text of the timer to represent the amount of seconds left in powerup.
 
 
 		if (TimeRemaining <= 0) 
