@@ -38,8 +38,8 @@ public class Dictater_HealthBar : MonoBehaviour {
 	//checking for health
 	public void HandleHealth()
 	{
-		float ratio = MapValues (currentHealth, 0, maxHealth, minXValue, maxXValue);
-		healthTransform.position = new Vector3 (ratio, cachedY);
+		float currentXValue = MapValues (currentHealth, 0, maxHealth, minXValue, maxXValue);
+		healthTransform.position = new Vector3 (currentXValue, cachedY);
 
 		if (currentHealth > maxHealth / 2) {
 			visualHealth.color = new Color32 ((byte)MapValues (currentHealth, maxHealth / 2, maxHealth, 255, 0), 175, 50, 255);

@@ -189,9 +189,9 @@ public class FBScript : MonoBehaviour {
 
 	void DisplayUsername(IGraphResult resultName){
 
-		string make = resultName.ResultDictionary ["first_name"].ToString (); //just show their first name
+		string firstName = resultName.ResultDictionary ["first_name"].ToString (); //just show their first name
 
-		UserIDText.text = "" + make; //variable is a string, so you have to add a string to it to convert
+		UserIDText.text = "" + firstName; //variable is a string, so you have to add a string to it to convert
 
 	}
 

@@ -29,10 +29,10 @@ public class SocialInstallTracker : MonoBehaviour {
 	
 	public void LogNewAppInstallEvent(bool installed, float numInst)
 	{
-		var tutParams = new Dictionary<string, object> ();
-		tutParams ["Installed"] = installed;
+		var installParams = new Dictionary<string, object> ();
+		installParams ["Installed"] = installed;
 		
-		FB.LogAppEvent ("New App Install", numInst, tutParams);
+		FB.LogAppEvent ("New App Install", numInst, installParams);
 		
 	}
 	

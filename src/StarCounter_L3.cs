@@ -44,7 +44,7 @@ public class StarCounter_L3 : MonoBehaviour {
         if (StarControl.starController.starParameter_02 == true && StarControl.starController.starParameter_03 == false && StarControl.starController.starParameter_01 == false)
         {
             // For example, if only goal two was met, slot one is filled and starCompleted_02 stays
-            // false, so StarBonus_02's checks see no second slot.
+            // false, so StarBonus_L3's checks see no second slot.
             starCompleted_01 = true; //Sends star to first spot in case player earned this star out of order
         }
 

@@ -18,9 +18,9 @@ public class SwordSwing : MonoBehaviour
         //Only plays audioclip when audio is on.
         if(!GameControl.control.muteSFX)
         {
-            AudioSource anim = GetComponent<AudioSource>();
-            anim.clip = swordSwing;
-            anim.PlayOneShot(swordSwing);
+            AudioSource audio = GetComponent<AudioSource>();
+            audio.clip = swordSwing;
+            audio.PlayOneShot(swordSwing);
         }
     }
 
@@ -29,9 +29,9 @@ public class SwordSwing : MonoBehaviour
     {
         if (!GameControl.control.muteSFX)
         {
-            AudioSource anim = GetComponent<AudioSource>();
-            anim.clip = swordSwing;
-            anim.PlayOneShot(swordSwing02);
+            AudioSource audio = GetComponent<AudioSource>();
+            audio.clip = swordSwing;
+            audio.PlayOneShot(swordSwing02);
         }
     }
 
@@ -40,9 +40,9 @@ public class SwordSwing : MonoBehaviour
     {
         if (!GameControl.control.muteSFX)
         {
-            AudioSource anim = GetComponent<AudioSource>();
-            anim.clip = swordSwing;
-            anim.PlayOneShot(swordSwing03);
+            AudioSource audio = GetComponent<AudioSource>();
+            audio.clip = swordSwing;
+            audio.PlayOneShot(swordSwing03);
         }
     }
 }
